@@ -95,7 +95,7 @@ namespace TR3RWManager
         /// <summary>
         /// 반복처리용 델리게이트 선언
         /// </summary>
-        delegate void RepeatCmdDelegate();
+        delegate void RepeatCmdDelegate(bool start);
 
         /// <summary>
         /// 반복처리용 델리게이트 선언
@@ -351,12 +351,12 @@ namespace TR3RWManager
         private System.Windows.Forms.ToolStripMenuItem menuRFTagCmd_TelsaviaCustom_SimpleWrite;
         private System.Windows.Forms.ToolStripMenuItem menuRFTagCmd_TelsaviaCustom_RDLOOPCmd;
         private System.Windows.Forms.ToolStripSeparator menuRFTagCmd_TelsaviaCustom_Separator01;
-        private System.Windows.Forms.ToolStripMenuItem menuRFTagCmd_TelsaviaCustom_DRADEVIA_SendPassword;
-        private System.Windows.Forms.ToolStripMenuItem menuRFTagCmd_TelsaviaCustom_DRADEVIA_SetPassword;
-        private System.Windows.Forms.ToolStripMenuItem menuRFTagCmd_TelsaviaCustom_DRADEVIA_WritePassword;
-        private System.Windows.Forms.ToolStripMenuItem menuRFTagCmd_TelsaviaCustom_DRADEVIA_PasswordProtectAFI;
-        private System.Windows.Forms.ToolStripMenuItem menuRFTagCmd_TelsaviaCustom_DRADEVIA_WriteAFI;
-        private System.Windows.Forms.ToolStripMenuItem menuRFTagCmd_TelsaviaCustom_DRADEVIA_LockPassword;
+        private System.Windows.Forms.ToolStripMenuItem menuRFTagCmd_TelsaviaCustom_TKY_SendPassword;
+        private System.Windows.Forms.ToolStripMenuItem menuRFTagCmd_TelsaviaCustom_TKY_SetPassword;
+        private System.Windows.Forms.ToolStripMenuItem menuRFTagCmd_TelsaviaCustom_TKY_WritePassword;
+        private System.Windows.Forms.ToolStripMenuItem menuRFTagCmd_TelsaviaCustom_TKY_PasswordProtectAFI;
+        private System.Windows.Forms.ToolStripMenuItem menuRFTagCmd_TelsaviaCustom_TKY_WriteAFI;
+        private System.Windows.Forms.ToolStripMenuItem menuRFTagCmd_TelsaviaCustom_TKY_LockPassword;
         private System.Windows.Forms.ToolStripMenuItem menuRFTagCmd_TagCustum;
         private System.Windows.Forms.ToolStripMenuItem menuRFTagCmd_TagCustum_HFIPlus;
         private System.Windows.Forms.ToolStripMenuItem menuRFTagCmd_TagCustum_HFIPlus_Write2Blocks;

@@ -311,8 +311,8 @@ namespace TR3RWManager
                     // other setting.
                     FastReadMultipleBlocks(
                         option,
-                        (int)m_xmlTR3RWManager.ReadInput.StartBlock,   //[Address]
-                        (int)(m_xmlTR3RWManager.ReadInput.BlockLength),
+                        (byte)m_xmlTR3RWManager.ReadInput.StartBlock,   //[Address]
+                        (byte)(m_xmlTR3RWManager.ReadInput.BlockLength),
                         m_xmlTR3RWManager.Application.BlockSize == TR3_BlockSize.size4 ? 4 : 8,
                         TR3NET2008Lib.functionGroup.UIDStringToByteArray(m_xmlTR3RWManager.Application.UID, true)
                         );

@@ -151,9 +151,9 @@ namespace TR3RWManager
             xmlWr.WriteComment(msg);
             msg = "1:送受信ログ";
             xmlWr.WriteComment(msg);
-            // Anything other than TAB1 is saved as "1", so a third page value would be
+            // Anything other than Grid is saved as "1", so a third page value would be
             // indistinguishable from the log page.
-            strwk = m_Application.ActivePage == APL_ActivePage.TAB1 ? "0" : "1";
+            strwk = m_Application.ActivePage == APL_ActivePage.Grid ? "0" : "1";
             xmlWr.WriteElementString("ActivePage", strwk);
 
             // リーダライタの種類 //
@@ -193,7 +193,7 @@ namespace TR3RWManager
             xmlWr.WriteComment(msg);
             // Two-way mappings like this save every value that is not the first enum member as
             // "1".
-            strwk = m_Application.WriteMode == APL_WriteMode.MODE_TEXT ? "0" : "1";
+            strwk = m_Application.WriteMode == APL_WriteMode.Text ? "0" : "1";
             xmlWr.WriteElementString("WriteMode", strwk);
 
             // ログ出力設定 //
@@ -203,7 +203,7 @@ namespace TR3RWManager
             xmlWr.WriteComment(msg);
             msg = "1:ログ出力を実行";
             xmlWr.WriteComment(msg);
-            strwk = m_Application.ActiveLog == APL_ActiveLog.OFF ? "0" : "1";
+            strwk = m_Application.ActiveLog == APL_ActiveLog.Disable ? "0" : "1";
             xmlWr.WriteElementString("ActiveLog", strwk);
             //
             msg = "ログ出力先フォルダ";
@@ -217,7 +217,7 @@ namespace TR3RWManager
             xmlWr.WriteComment(msg);
             msg = "1:送信コマンドにリーダライタIDを含める";
             xmlWr.WriteComment(msg);
-            strwk = m_Application.SendRWID == APL_SEND_RWID.NO_SEND ? "0" : "1";
+            strwk = m_Application.SendRWID == APL_SendRWID.Disable ? "0" : "1";
             xmlWr.WriteElementString("SendRWID", strwk);
             // リーダライタID
             msg = "リーダライタID";
@@ -232,7 +232,7 @@ namespace TR3RWManager
             xmlWr.WriteComment(msg);
             msg = "1:HEX文字列";
             xmlWr.WriteComment(msg);
-            strwk = m_Application.DispRespData == APL_DISP_RESPDATA.DISP_TEXT ? "0" : "1";
+            strwk = m_Application.DispRespData == APL_DispRespData.SJIS ? "0" : "1";
             xmlWr.WriteElementString("DispRespData", strwk);
 
             // ブロックサイズ //                                                       //V2.2.8.1
@@ -255,7 +255,7 @@ namespace TR3RWManager
             xmlWr.WriteComment(msg);
             // ANSWER_SUM is saved as "0", which the comments above describe as "UID count then
             // UID"; any other order is saved as "1".
-            strwk = m_Application.Inventory2RespSeq == APL_INVENTORY2_RESP_SEQ.ANSWER_SUM ? "0" : "1";
+            strwk = m_Application.Inventory2RespSeq == APL_Inventory2RespSeq.Count_UID ? "0" : "1";
             xmlWr.WriteElementString("Inventory2RespSeq", strwk);
 
             // 自動読取時送受信ログ
@@ -265,7 +265,7 @@ namespace TR3RWManager
             xmlWr.WriteComment(msg);
             msg = "1:表示";
             xmlWr.WriteComment(msg);
-            strwk = m_Application.AutoReadLogDisp == APL_AUTO_READ_LOG.SHOW_OFF ? "0" : "1";
+            strwk = m_Application.AutoReadLogDisp == APL_AutoReadLogDisp.Disable ? "0" : "1";
             xmlWr.WriteElementString("AutoReadLogDisp", strwk);
             // 自動読取モード読取回数
             msg = "自動読取モード読取回数";
@@ -274,7 +274,7 @@ namespace TR3RWManager
             xmlWr.WriteComment(msg);
             msg = "1:表示";
             xmlWr.WriteComment(msg);
-            strwk = m_Application.ReadCountDisp == APL_READ_COUNT.SHOW_OFF ? "0" : "1";
+            strwk = m_Application.ReadCountDisp == APL_ReadCountDisp.Disable ? "0" : "1";
             xmlWr.WriteElementString("ReadCountDisp", strwk);
 
             //人数カウント値出力先ファイル

@@ -777,10 +777,10 @@ namespace TR3RWManager
                 //アクティブページ(RF-Tag, File)
                 if (xr.Name == "ActivePage")
                 {
-                    // Only "0" selects RFTag. Any other text selects File.
+                    // Only "0" selects Grid. Any other text selects Log.
                     m_Application.ActivePage = 
-                    xr.ReadString() == "0" ? APL_ActivePage.RFTag 
-                    : APL_ActivePage.File;
+                    xr.ReadString() == "0" ? APL_ActivePage.Grid 
+                    : APL_ActivePage.Log;
                 }
                 //RWタイプ(ライタ内蔵or別ライタ,TR3G001B,TR3G003,CF-RW)
                 else if (xr.Name == "RWType")
@@ -819,18 +819,18 @@ namespace TR3RWManager
                 //ファイル書き込み方式
                 else if (xr.Name == "WriteMode")
                 {
-                    // Only "0" selects Super. Anything else selects Normal.
+                    // Only "0" selects Text. Anything else selects Binary.
                     m_Application.WriteMode = 
-                    xr.ReadString() == "0" ? APL_WriteMode.Super 
-                    : APL_WriteMode.Normal;
+                    xr.ReadString() == "0" ? APL_WriteMode.Text 
+                    : APL_WriteMode.Binary;
                 }
                 //アクティブ印刷
                 else if (xr.Name == "ActiveLog")
                 {
-                    // In this file "0" means ON and any other text means OFF. The same holds for
-                    // SendRWID, DispRespData, AutoReadLogDisp and ReadCountDisp.
+                    // "0" means Disable and any other text means Enable, as the file is written. The
+                    // same holds for SendRWID, AutoReadLogDisp and ReadCountDisp.
                     m_Application.ActiveLog = 
-                    xr.ReadString() == "0" ? APL_ActiveLog.ON : APL_ActiveLog.OFF;
+                    xr.ReadString() == "0" ? APL_ActiveLog.Disable : APL_ActiveLog.Enable;
                 }
                 //Logファイルフォルダー(Read時のログの出力先)
                 else if (xr.Name == "LogFolder")
@@ -841,7 +841,7 @@ namespace TR3RWManager
                 else if (xr.Name == "SendRWID")
                 {
                     m_Application.SendRWID = 
-                    xr.ReadString() == "0" ? APL_SendRWID.ON : APL_SendRWID.OFF;
+                    xr.ReadString() == "0" ? APL_SendRWID.Disable : APL_SendRWID.Enable;
                 }
                 //RWID
                 else if (xr.Name == "RWID")
@@ -853,8 +853,8 @@ namespace TR3RWManager
                 else if (xr.Name == "DispRespData")
                 {
                     m_Application.DispRespData = 
-                    xr.ReadString() == "0" ? APL_DispRespData.ON 
-                    : APL_DispRespData.OFF;
+                    xr.ReadString() == "0" ? APL_DispRespData.SJIS 
+                    : APL_DispRespData.HEX;
                 }
                 //ブロックサイズ
                 else if (xr.Name == "BlockSize")
@@ -868,25 +868,24 @@ namespace TR3RWManager
                 //Inventory2応答順序
                 else if (xr.Name == "Inventory2RespSeq")
                 {
-                    // Here the mapping runs the other way: "0" gives MSB and anything else gives
-                    // LSB.
+                    // "0" gives Count_UID and anything else gives UID_Count.
                     m_Application.Inventory2RespSeq = 
                     xr.ReadString() != "0" ?
-                    APL_Inventory2RespSeq.LSB : APL_Inventory2RespSeq.MSB;
+                    APL_Inventory2RespSeq.UID_Count : APL_Inventory2RespSeq.Count_UID;
                 }
                 //AutoリードログにCommand,Responseを表示するか
                 else if (xr.Name == "AutoReadLogDisp")
                 {
                     m_Application.AutoReadLogDisp = 
                     xr.ReadString() == "0" ?
-                    APL_AutoReadLogDisp.ON : APL_AutoReadLogDisp.OFF;
+                    APL_AutoReadLogDisp.Disable : APL_AutoReadLogDisp.Enable;
                 }
                 //通過回数を表示するか
                 else if (xr.Name == "ReadCountDisp")
                 {
                     m_Application.ReadCountDisp = 
                     xr.ReadString() == "0" ?
-                    APL_ReadCountDisp.ON : APL_ReadCountDisp.OFF;
+                    APL_ReadCountDisp.Disable : APL_ReadCountDisp.Enable;
                 }
                 //通過回数保存ファイル
                 else if (xr.Name == "GateReadCountFile")

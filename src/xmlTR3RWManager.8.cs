@@ -10,43 +10,8 @@ namespace TR3RWManager
 	/// capsule of "configuration.xml"
 	/// 配置文件封装类
 	/// </summary>
-	class xmlTR3RWManager
+	partial class xmlTR3RWManager
 	{
-		// private members
-		#region private members
-
-		private CtrlBuzzerInfo m_CtrlBuzzer;
-		/// <summary>
-		/// The LED and buzzer settings are kept apart from m_CtrlBuzzer and saved under their own
-		/// CtrlLEDBuzzerInfo section, with their own BuzzerSound code table.
-		/// </summary>
-		private CtrlLEDBuzzerInfo m_CtrlLEDBuzzer;
-		private RWActionModeInfo m_RWActionMode;
-		private RFTagModeInfo m_RFTagMode;
-		private ReadInputInfo m_ReadInput;
-		private WriteInputInfo m_WriteInput;//string
-		/// <summary>
-		/// The binary variant is saved under WriteInputInfoBinary, so the text and binary write
-		/// inputs never overwrite each other in the file.
-		/// </summary>
-		private WriteInputInfo m_WriteInputBinary;//binary
-		private LockInputInfo m_LockInput;
-		private WriteMultiBlockInfo m_WriteMultiBlock;//string
-		/// <summary>
-		/// The binary multi-block input goes to WriteMultiBlockInfoBinary, apart from the text form
-		/// in WriteMultiBlockInfo.
-		/// </summary>
-		private WriteMultiBlockInfo m_WriteMultiBlockBinary;//binary
-		private SimpleWriteInfo m_SimpleWrite;//string
-		/// <summary>
-		/// The binary simple-write data goes to SimpleWriteInfoBinary, apart from the text form in
-		/// SimpleWriteInfo.
-		/// </summary>
-		private SimpleWriteInfo m_SimpleWriteBinary;//binary
-		private RDLoopCmdInfo m_RDLoopCmd;
-
-		#endregion
-
 		// private method
 		#region private method
 		/// <summary>

@@ -1,0 +1,62 @@
+// Stand-in for the controls of the absent RF_WinGraphicControlLib: plain WinForms controls with the properties the designer sets.
+namespace RF_WinGraphicControlLib
+{
+    public class RFOriginalButton : System.Windows.Forms.Button
+    {
+        public bool SelectedActivePaint { get; set; }
+    }
+
+    public class RFOriginalDataGridView : System.Windows.Forms.DataGridView
+    {
+        public bool ColumnHeaderGradation { get; set; }
+        public System.Drawing.Color ColumnHeaderGradationEndColor { get; set; }
+        public System.Drawing.Color ColumnHeaderGradationStartColor { get; set; }
+        public System.Drawing.Drawing2D.LinearGradientMode ColumnHeaderLinearGradientMode { get; set; }
+    }
+
+    public class RFOriginalGraphicLine : System.Windows.Forms.Control
+    {
+        public System.Drawing.Color EndColor { get; set; }
+        public System.Drawing.Color StartColor { get; set; }
+    }
+
+    public class RFOriginalLabel : System.Windows.Forms.Label
+    {
+        public System.Drawing.Text.TextRenderingHint SelectTextRendering { get; set; }
+    }
+
+    public class RFOriginalLabelLine : System.Windows.Forms.Control
+    {
+        public System.Drawing.Color EndColor { get; set; }
+        public System.Drawing.Color StartColor { get; set; }
+    }
+
+    public class RFOriginalPanel : System.Windows.Forms.Panel
+    {
+        public enum TextArrangeType
+        {
+            AlignTop,
+            VerticalCenterLeft,
+            center,
+        }
+        public bool ActiveGradation { get; set; }
+        public bool GradationText { get; set; }
+        public bool ReverseGradation { get; set; }
+        public string TitleText { get; set; }
+        public System.Drawing.ContentAlignment TitleTextAlignment { get; set; }
+        public RF_WinGraphicControlLib.RFOriginalPanel.TextArrangeType TitleTextArrangeType { get; set; }
+        public System.Drawing.Point TitleTextLocation { get; set; }
+
+        protected override void OnPaint(System.Windows.Forms.PaintEventArgs e)
+        {
+            base.OnPaint(e);
+            if (!string.IsNullOrEmpty(TitleText))
+            {
+                System.Windows.Forms.TextRenderer.DrawText(e.Graphics, TitleText, Font, TitleTextLocation, ForeColor);
+            }
+        }
+    }
+
+}
+
+namespace RF_WinGraphicControlLib.RF_GraphicControl { internal static class NamespaceMarker { } }
