@@ -16,6 +16,22 @@ namespace TR3RWManager.Tests
         }
 
         [Fact]
+        public void ClosingSavesTheSettingsThatTheNextStartShows()
+        {
+            string path = Path.Combine(Path.GetDirectoryName(typeof(FrmMain).Assembly.Location), "TR3RWManager.xml");
+            using (FormHost host = new FormHost())
+            {
+                host.Field<System.Windows.Forms.TabControl>("tabctrl_Display").SelectedIndex = 1;
+            }
+            Assert.Contains("<ActivePage>1</ActivePage>", File.ReadAllText(path));
+            File.WriteAllText(path, File.ReadAllText(path).Replace("<ActivePage>1</ActivePage>", "<ActivePage>0</ActivePage>"));
+            using (FormHost host = new FormHost())
+            {
+                Assert.Equal(0, host.Field<System.Windows.Forms.TabControl>("tabctrl_Display").SelectedIndex);
+            }
+        }
+
+        [Fact]
         public void SettingsWrittenAreReadBack()
         {
             string path = Path.Combine(Path.GetTempPath(), "TR3RWManager.test.xml");
