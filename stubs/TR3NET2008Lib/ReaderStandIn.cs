@@ -1,6 +1,7 @@
 // Stand-in for the TR3-series reader/writer device (not rebuilt): an in-process reader that keeps
 // its settings and the tags in its field in memory and answers each command from that state.
-// TR3RWController connects to it instead of a serial port or a LAN socket.
+// TR3RWController connects to it instead of a serial port or a LAN socket. The commands of each
+// area live in a partial file ReaderStandIn.<Area>.cs that registers them in its Register<Area>.
 using System;
 using System.Collections.Generic;
 using System.Net;
@@ -8,7 +9,7 @@ using System.Text;
 
 namespace TR3NET2008Lib
 {
-    public class ReaderStandIn
+    public partial class ReaderStandIn
     {
         /// <summary>One frame the reader sends back.</summary>
         public class Reply
@@ -29,16 +30,27 @@ namespace TR3NET2008Lib
             public byte[] ErrorData = new byte[0];
         }
 
-        /// <summary>A tag in the reader's field.</summary>
-        public class Tag
+        /// <summary>ISO15693 tag states.</summary>
+        public enum TagState { Ready, Quiet, Selected }
+
+        /// <summary>A tag in the reader's field. Areas add their chip's state in partial files.</summary>
+        public partial class Tag
         {
+            /// <summary>ISO15693, TypeA, FeliCa, TypeB or EPC.</summary>
             public string Kind;
+            /// <summary>The UID as it travels: least significant byte first.</summary>
             public byte[] UID;
             public byte[][] Blocks;
             public bool[] Locked;
-            public byte AFI, DSFID;
+            public byte AFI, DSFID, ICReference;
             public bool AFILocked, DSFIDLocked;
+            public TagState State = TagState.Ready;
         }
+
+        /// <summary>Error classes of the reader's error answer (the byte after the command).</summary>
+        public const byte ReaderError = 0x01, TagError = 0x05;
+        /// <summary>Tag error codes: no tag answered, the block is past the tag's memory, the block or value is locked.</summary>
+        public const byte NoTag = 0x00, BlockOutOfRange = 0x15, LockedError = 0x12;
 
         private static readonly ReaderStandIn s_Reader = new ReaderStandIn();
 
@@ -46,7 +58,7 @@ namespace TR3NET2008Lib
         public string RomVersion = Environment.GetEnvironmentVariable("TR3_READER_ROM") ?? "1300RA120";
         public string ModelName = "TR3-STANDIN";
         public readonly List<Tag> Tags = new List<Tag>();
-        private readonly Dictionary<string, Func<object[], Answer>> m_Commands;
+        private readonly Dictionary<string, Func<object[], Answer>> m_Commands = new Dictionary<string, Func<object[], Answer>>();
 
         /// <summary>The reader that answers at the given interface: any serial port, or a LAN address on this machine.</summary>
         public static ReaderStandIn Connect(RWInterfaceInfo rwInterface)
@@ -69,14 +81,50 @@ namespace TR3NET2008Lib
         private ReaderStandIn()
         {
             Tags.Add(NewISO15693(new byte[] { 0x01, 0x23, 0x45, 0x67, 0x10, 0x01, 0x04, 0xE0 }, 28, 4));
-            m_Commands = new Dictionary<string, Func<object[], Answer>>
-            {
-                { "GetROMVersion", a => Text(TR3_SendCommand.RFC_READER_ROM_VERSION, RomVersion) },
-                { "GetRWModelName", a => Text(TR3_SendCommand.RFC_READER_MODEL, ModelName) },
-            };
+            Add("GetROMVersion", a => Text(TR3_SendCommand.RFC_READER_ROM_VERSION, RomVersion));
+            Add("GetRWModelName", a => Text(TR3_SendCommand.RFC_READER_MODEL, ModelName));
+            RegisterConnection();
+            RegisterActionModes();
+            RegisterReaderControl();
+            RegisterReaderSettings();
+            RegisterISO15693();
+            RegisterCustom();
+            RegisterThrough();
+            RegisterNXP();
+            RegisterNXP2();
+            RegisterFujitsu();
+            RegisterST();
+            RegisterTypeA();
+            RegisterFeliCaTypeB();
+            RegisterEPC();
+            RegisterNFC();
+            RegisterGate();
         }
 
-        private static Tag NewISO15693(byte[] uid, int blocks, int blockSize)
+        partial void RegisterConnection();
+        partial void RegisterActionModes();
+        partial void RegisterReaderControl();
+        partial void RegisterReaderSettings();
+        partial void RegisterISO15693();
+        partial void RegisterCustom();
+        partial void RegisterThrough();
+        partial void RegisterNXP();
+        partial void RegisterNXP2();
+        partial void RegisterFujitsu();
+        partial void RegisterST();
+        partial void RegisterTypeA();
+        partial void RegisterFeliCaTypeB();
+        partial void RegisterEPC();
+        partial void RegisterNFC();
+        partial void RegisterGate();
+
+        /// <summary>Registers the answer to the controller method of that name.</summary>
+        private void Add(string command, Func<object[], Answer> handler)
+        {
+            m_Commands[command] = handler;
+        }
+
+        public static Tag NewISO15693(byte[] uid, int blocks, int blockSize)
         {
             Tag tag = new Tag { Kind = "ISO15693", UID = uid, Blocks = new byte[blocks][], Locked = new bool[blocks] };
             for (int i = 0; i < blocks; i++) tag.Blocks[i] = new byte[blockSize];
@@ -91,22 +139,66 @@ namespace TR3NET2008Lib
                 Func<object[], Answer> handler;
                 if (!m_Commands.TryGetValue(command, out handler))
                 {
-                    return Refuse(0x01, 0x01);
+                    return Refuse(ReaderError, 0x01);
                 }
                 return handler(args);
             }
         }
 
-        private static Answer Text(TR3_SendCommand command, string text)
+        /// <summary>
+        /// The ISO15693 tag a command is for: the tag with that UID when one is given, else the
+        /// selected tag when the select flag is set, else the first tag in the field that is not
+        /// quiet. Null when none answers.
+        /// </summary>
+        public Tag FindISO15693(byte[] uid, bool selectFlag)
+        {
+            foreach (Tag tag in Tags)
+            {
+                if (tag.Kind != "ISO15693") continue;
+                if (uid != null && uid.Length == 8)
+                {
+                    if (SameBytes(tag.UID, uid)) return tag;
+                }
+                else if (selectFlag ? tag.State == TagState.Selected : tag.State != TagState.Quiet)
+                {
+                    return tag;
+                }
+            }
+            return null;
+        }
+
+        public static bool SameBytes(byte[] a, byte[] b)
+        {
+            if (a == null || b == null || a.Length != b.Length) return false;
+            for (int i = 0; i < a.Length; i++) if (a[i] != b[i]) return false;
+            return true;
+        }
+
+        /// <summary>One reply frame with the given data.</summary>
+        public static Answer Ok(TR3_SendCommand command, byte[] data, byte[] uid = null)
         {
             Answer answer = new Answer();
-            answer.Replies.Add(new Reply { Command = command, Data = Encoding.ASCII.GetBytes(text), Text = text });
+            answer.Replies.Add(new Reply { Command = command, Data = data ?? new byte[0], UID = uid });
             return answer;
         }
 
-        private static Answer Refuse(byte errorClass, byte code)
+        public static Answer Text(TR3_SendCommand command, string text)
+        {
+            Answer answer = Ok(command, Encoding.ASCII.GetBytes(text));
+            answer.Replies[0].Text = text;
+            return answer;
+        }
+
+        /// <summary>The reader refused the command.</summary>
+        public static Answer Refuse(byte errorClass, byte code)
         {
             return new Answer { Result = TR3_CommandResult.zzz_cmd_err, ErrorClass = errorClass, ErrorData = new byte[] { code, 0x00 } };
+        }
+
+        /// <summary>The tag answered with an error, or no tag answered (code NoTag).</summary>
+        public static Answer TagFailed(byte code)
+        {
+            return new Answer { Result = TR3_CommandResult.zzz_cmd_timeout, ErrorClass = TagError, ErrorData = new byte[] { code, 0x00 } };
         }
     }
 }

@@ -90,7 +90,15 @@ namespace TR3NET2008Lib
             }
             if (answer.Result != TR3_CommandResult.ss_success)
             {
-                BeforeRespCmdBainary = Frame(NACK, answer.ErrorClass, answer.ErrorData);
+                // the reader's error answer: class, then code; the program logs it as error information
+                byte[] frame = Frame(NACK, answer.ErrorClass, answer.ErrorData);
+                BeforeRespCmdBainary = frame;
+                TR3EventArgs e = new TR3EventArgs();
+                e.SendCommand = TR3_SendCommand.ERR_SerialError;
+                e.InputData = frame;
+                e.DataBainary = answer.ErrorData;
+                e.DataString = "";
+                TR3Event?.Invoke(this, e);
             }
             return answer.Result;
         }
