@@ -58,6 +58,10 @@ namespace TR3NET2008Lib
         public string RomVersion = Environment.GetEnvironmentVariable("TR3_READER_ROM") ?? "1300RA120";
         public string ModelName = "TR3-STANDIN";
         public readonly List<Tag> Tags = new List<Tag>();
+        /// <summary>The RF tag mode: protocol in bits 0-1, subcarrier in bit 2, modulation in bit 3 (functionGroup.ToRFTagModeInfo).</summary>
+        public byte TagMode;
+        /// <summary>The current UID the reader keeps for commands that use it (least significant byte first).</summary>
+        public byte[] CurrentUID = new byte[8];
         private readonly Dictionary<string, Func<object[], Answer>> m_Commands = new Dictionary<string, Func<object[], Answer>>();
 
         /// <summary>The reader that answers at the given interface: any serial port, or a LAN address on this machine.</summary>
@@ -83,6 +87,13 @@ namespace TR3NET2008Lib
             Tags.Add(NewISO15693(new byte[] { 0x01, 0x23, 0x45, 0x67, 0x10, 0x01, 0x04, 0xE0 }, 28, 4));
             Add("GetROMVersion", a => Text(TR3_SendCommand.RFC_READER_ROM_VERSION, RomVersion));
             Add("GetRWModelName", a => Text(TR3_SendCommand.RFC_READER_MODEL, ModelName));
+            Add("GetRFTagMode", a => Ok(TR3_SendCommand.CMT_TagMode, new byte[] { TagMode }));
+            Add("SetRFTagMode", a =>
+            {
+                RFTagModeInfo mode = (RFTagModeInfo)a[0];
+                TagMode = (byte)(((int)mode.Protocol & 0x03) | (((int)mode.Subcarrier & 0x01) << 2) | (((int)mode.Modulation & 0x01) << 3));
+                return Ok(TR3_SendCommand.CMT_TagMode, new byte[] { TagMode });
+            });
             RegisterConnection();
             RegisterActionModes();
             RegisterReaderControl();
