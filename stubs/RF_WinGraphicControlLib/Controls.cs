@@ -25,12 +25,6 @@ namespace RF_WinGraphicControlLib
         public System.Drawing.Text.TextRenderingHint SelectTextRendering { get; set; }
     }
 
-    public class RFOriginalLabelLine : System.Windows.Forms.Control
-    {
-        public System.Drawing.Color EndColor { get; set; }
-        public System.Drawing.Color StartColor { get; set; }
-    }
-
     public class RFOriginalPanel : System.Windows.Forms.Panel
     {
         public enum TextArrangeType
