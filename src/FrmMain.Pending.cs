@@ -383,28 +383,6 @@ namespace TR3RWManager
         private bool Select1(byte[] p0) { throw new NotImplementedException(); }
         private bool Select2(byte[] p0) { throw new NotImplementedException(); }
         private bool Select3(byte[] p0) { throw new NotImplementedException(); }
-        private bool ST_CheckEHEn(ISO15693DirectOption option, byte[] p1) { throw new NotImplementedException(); }
-        private bool ST_FastInitiate(ISO15693DirectOption op) { throw new NotImplementedException(); }
-        private bool ST_FastInventoryInitiated(ISO15693DirectOption op, byte p1) { throw new NotImplementedException(); }
-        private bool ST_FastReadMultipleBlocks(ISO15693DirectOption optSTT, byte[] startBlock, int p2, byte[] p3) { throw new NotImplementedException(); }
-        private bool ST_FastReadSingleBlock(ISO15693DirectOption optSTT, byte[] startBlock, byte[] p2) { throw new NotImplementedException(); }
-        private bool ST_GetMultipleBlockSecurityStatus(ISO15693DirectOption directOption, byte[] address, int p2, byte[] p3) { throw new NotImplementedException(); }
-        private bool ST_GetSystemInfo(ISO15693DirectOption op, byte[] p1) { throw new NotImplementedException(); }
-        private bool ST_Initiate(ISO15693DirectOption option) { throw new NotImplementedException(); }
-        private bool ST_InventoryInitiated(ISO15693DirectOption op, byte p1) { throw new NotImplementedException(); }
-        private bool ST_LockSector(ISO15693DirectOption optSTT, byte[] sectorNum, byte p2, byte[] p3) { throw new NotImplementedException(); }
-        private bool ST_PresentSectorPassword(ISO15693DirectOption option, byte p1, byte[] tmp8, byte[] p3) { throw new NotImplementedException(); }
-        private bool ST_ReadCfg(ISO15693DirectOption option, byte[] p1) { throw new NotImplementedException(); }
-        private bool ST_ReadCfg2(ISO15693DirectOption option, byte p1, byte[] p2) { throw new NotImplementedException(); }
-        private bool ST_ReadDynamicCfg(ISO15693DirectOption directOption, int p1, byte[] p2) { throw new NotImplementedException(); }
-        private bool ST_ReadMultipleBlocks(ISO15693DirectOption op, byte[] adr, int p2, byte[] p3) { throw new NotImplementedException(); }
-        private bool ST_ReadSingleBlock(ISO15693DirectOption op, byte[] adr, byte[] p2) { throw new NotImplementedException(); }
-        private bool ST_SetRstEHEn(ISO15693DirectOption option, byte p1, byte[] p2) { throw new NotImplementedException(); }
-        private bool ST_WriteCfg2(ISO15693DirectOption option, byte p1, byte data, byte[] p3) { throw new NotImplementedException(); }
-        private bool ST_WriteDOCfg(ISO15693DirectOption option, byte tmp9, byte[] p2) { throw new NotImplementedException(); }
-        private bool ST_WriteEHCfg(ISO15693DirectOption option, byte tmp9, byte[] p2) { throw new NotImplementedException(); }
-        private bool ST_WriteSectorPassword(ISO15693DirectOption option, byte p1, byte[] tmp8, byte[] p3) { throw new NotImplementedException(); }
-        private bool ST_WriteSingleBlock(ISO15693DirectOption op, byte[] adr, byte[] p2, byte[] p3) { throw new NotImplementedException(); }
         private bool TypeAThroughCmd(TypeAThroughCmdType p0, int p1, byte[] bytCommand, int p3) { throw new NotImplementedException(); }
     }
 }

@@ -1030,7 +1030,10 @@ namespace TR3NET2008Lib
         {
             Custum_M24LR04ESetRstEHEn,
         }
-        public byte EHEn;
+        /// <summary>The editor of EHEn.</summary>
+        public struct EHEnInfo { public byte EHEn; }
+        public EHEnInfo ctrlDATA;
+        public byte EHEn { get { return ctrlDATA.EHEn; } set { ctrlDATA.EHEn = value; } }
         public TR3DlgWriteOneByteList(TR3DlgWriteOneByteList.dlgtype p0) : base(p0) { }
     }
 

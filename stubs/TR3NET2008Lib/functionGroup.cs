@@ -147,10 +147,25 @@ namespace TR3NET2008Lib
         /// <summary>An ISO15693 Get System Information answer: flags, UID (8), then DSFID, AFI, memory size, IC reference as the flags say.</summary>
         public static CmdGetSystemInfo ToCmdGetSystemInfo(byte[] data)
         {
-            CmdGetSystemInfo2 info = ToCmdGetSystemInfo2(data);
-            return new CmdGetSystemInfo { InformationFlag = info.InformationFlag, DSFID = info.DSFID, AFI = info.AFI, BlockCount = info.BlockCount, BlockSize = info.BlockSize, ICBaseInfo = info.ICBaseInfo };
+            CmdGetSystemInfo info = new CmdGetSystemInfo();
+            int pos = 9;
+            info.InformationFlag = data[0];
+            if ((info.InformationFlag & 0x01) != 0) info.DSFID = data[pos++];
+            if ((info.InformationFlag & 0x02) != 0) info.AFI = data[pos++];
+            if ((info.InformationFlag & 0x04) != 0)
+            {
+                info.BlockCount = data[pos++] + 1;
+                info.BlockSize = (data[pos++] & 0x1F) + 1;
+            }
+            if ((info.InformationFlag & 0x08) != 0) info.ICBaseInfo = data[pos++];
+            return info;
         }
 
+        /// <summary>
+        /// An ST Get System Information answer: flags, UID (8), then DSFID, AFI, memory size (a
+        /// two-byte block count, then the block size, both less one as the tag sends them), IC
+        /// reference as the flags say.
+        /// </summary>
         public static CmdGetSystemInfo2 ToCmdGetSystemInfo2(byte[] data)
         {
             CmdGetSystemInfo2 info = new CmdGetSystemInfo2();
@@ -163,8 +178,9 @@ namespace TR3NET2008Lib
             if ((info.InformationFlag & 0x02) != 0) info.AFI = data[pos++];
             if ((info.InformationFlag & 0x04) != 0)
             {
-                info.BlockCount = data[pos++] + 1;
-                info.BlockSize = (data[pos++] & 0x1F) + 1;
+                info.BlockCount = data[pos] + (data[pos + 1] << 8);
+                info.BlockSize = data[pos + 2] & 0x1F;
+                pos += 3;
             }
             if ((info.InformationFlag & 0x08) != 0) info.ICBaseInfo = data[pos++];
             return info;
