@@ -39,20 +39,6 @@ namespace TR3RWManager
         private void menuEEPROMConf_EEPROMByteWrite_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
         private void menuEEPROMConf_EEPROMSave_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
         private void menuEEPROMConf_SimpleConf_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuEPC_Access_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuEPC_BlockWrite_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuEPC_ChangeConfigWord_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuEPC_GetEPCAutoReadParam_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuEPC_GetEPCSelectCmdParam_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuEPC_InventoryRead_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuEPC_Inventory_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuEPC_Kill_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuEPC_Lock_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuEPC_Read_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuEPC_Select_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuEPC_SetEPCAutoReadParam_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuEPC_SetEPCSelectCmdParam_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuEPC_Write_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
         private void menuFile_AppClose_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
         private void menuFile_CSVImportUII_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
         private void menuFile_CSVImport_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
@@ -369,8 +355,6 @@ namespace TR3RWManager
         private bool Anticol3() { throw new NotImplementedException(); }
         private ushort CalcNDEFCheckSum(byte[] p0, int p1, int p2) { throw new NotImplementedException(); }
         private bool DirectInput(byte[] p0) { throw new NotImplementedException(); }
-        private bool EPC_Inventory(EPC_InventoryCmdParamInfo p0) { throw new NotImplementedException(); }
-        private bool EPC_InventoryRead(EPC_InventoryReadCmdParamInfo p0) { throw new NotImplementedException(); }
         private bool FJ_FastReadMultipleBlocksUnlimited(ISO15693DirectOption directOption, byte p1, int p2, int p3, byte[] p4) { throw new NotImplementedException(); }
         private bool FJ_FastWriteMultipleBlocks(ISO15693DirectOption option, byte p1, byte p2, int p3, byte[] p4, byte[] p5) { throw new NotImplementedException(); }
         private bool MifareAuthentication(MF_AuthKey p0, byte p1) { throw new NotImplementedException(); }

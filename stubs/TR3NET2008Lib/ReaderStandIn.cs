@@ -19,6 +19,8 @@ namespace TR3NET2008Lib
             public byte[] Data = new byte[0];
             public string Text;
             public byte[] UID;
+            /// <summary>The data the event reports when it is not the frame's data as it stands (the frame's length bytes left out).</summary>
+            public byte[] Binary;
         }
 
         /// <summary>What the reader did with one command: the frames it sent, and the result.</summary>

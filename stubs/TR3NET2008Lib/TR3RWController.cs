@@ -82,7 +82,7 @@ namespace TR3NET2008Lib
                 TR3EventArgs e = new TR3EventArgs();
                 e.SendCommand = reply.Command;
                 e.InputData = frame;
-                e.DataBainary = reply.Data;
+                e.DataBainary = reply.Binary ?? reply.Data;
                 e.DataString = reply.Text ?? functionGroup.ByteArrayToSJISString(reply.Data, 0, reply.Data.Length);
                 e.UIDBainary = reply.UID;
                 e.UIDString = reply.UID == null ? "" : functionGroup.ConstructUID(reply.UID, true);
