@@ -144,7 +144,7 @@ namespace TR3NET2008Lib
             return info;
         }
 
-        /// <summary>An ISO15693 Get System Information answer: flags, UID (8), then DSFID, AFI, memory size, IC reference as the flags say.</summary>
+        /// <summary>An ISO15693 Get System Information answer: flags, UID (8), then DSFID, AFI, memory size (block count and size less one, as sent), IC reference as the flags say.</summary>
         public static CmdGetSystemInfo ToCmdGetSystemInfo(byte[] data)
         {
             CmdGetSystemInfo info = new CmdGetSystemInfo();
@@ -154,8 +154,8 @@ namespace TR3NET2008Lib
             if ((info.InformationFlag & 0x02) != 0) info.AFI = data[pos++];
             if ((info.InformationFlag & 0x04) != 0)
             {
-                info.BlockCount = data[pos++] + 1;
-                info.BlockSize = (data[pos++] & 0x1F) + 1;
+                info.BlockCount = data[pos++];
+                info.BlockSize = data[pos++] & 0x1F;
             }
             if ((info.InformationFlag & 0x08) != 0) info.ICBaseInfo = data[pos++];
             return info;
@@ -186,7 +186,7 @@ namespace TR3NET2008Lib
             return info;
         }
 
-        /// <summary>An extended Get System Information answer: the memory size has a two-byte block count.</summary>
+        /// <summary>An extended Get System Information answer: the memory size has a two-byte block count (less one, as sent).</summary>
         public static CmdGetSystemInfo3 ToCmdGetSystemInfo3(byte[] data)
         {
             CmdGetSystemInfo3 info = new CmdGetSystemInfo3();
@@ -199,8 +199,8 @@ namespace TR3NET2008Lib
             if ((info.InformationFlag & 0x02) != 0) info.AFI = data[pos++];
             if ((info.InformationFlag & 0x04) != 0)
             {
-                info.BlockCount = data[pos] + (data[pos + 1] << 8) + 1;
-                info.BlockSize = (data[pos + 2] & 0x1F) + 1;
+                info.BlockCount = data[pos] + (data[pos + 1] << 8);
+                info.BlockSize = data[pos + 2] & 0x1F;
                 pos += 3;
             }
             if ((info.InformationFlag & 0x08) != 0) info.ICBaseInfo = data[pos++];
