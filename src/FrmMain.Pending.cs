@@ -104,10 +104,6 @@ namespace TR3RWManager
         private void menuRFTagCmd_ResetToReady_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
         private void menuRFTagCmd_SelectTag_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
         private void menuRFTagCmd_StayQuiet_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuRFTagCmd_TagCustum_HFIPlus_Lock2Blocks_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuRFTagCmd_TagCustum_HFIPlus_Write2Blocks_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuRFTagCmd_TagCustum_HFIPro_Kill_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuRFTagCmd_TagCustum_HFIPro_WriteSingleBlockPwd_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
         private void menuRFTagCmd_TagCustum_MB89R112_FastInventory_AFIOFF_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
         private void menuRFTagCmd_TagCustum_MB89R112_FastInventory_AFION_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
         private void menuRFTagCmd_TagCustum_MB89R112_FastReadMultipleBlocks_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
@@ -135,8 +131,6 @@ namespace TR3RWManager
         private void menuRFTagCmd_TagCustum_MB89R119_FastInventory_AFION_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
         private void menuRFTagCmd_TagCustum_MB89R119_Kill_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
         private void menuRFTagCmd_TagCustum_MB89R119_WriteEAS_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuRFTagCmd_TagCustum_Myd_MydRead_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuRFTagCmd_TagCustum_Myd_MydWrite_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
         private void menuRFTagCmd_TagCustum_SLIL_DestroySLIL_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
         private void menuRFTagCmd_TagCustum_SLIL_EASAlarm_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
         private void menuRFTagCmd_TagCustum_SLIL_EnablePrivacy_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
@@ -247,20 +241,7 @@ namespace TR3RWManager
         private void menuRFTagCmd_TagCustum_SLI_ResetEAS_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
         private void menuRFTagCmd_TagCustum_SLI_SetEAS_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
         private void menuRFTagCmd_TagData_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuRFTagCmd_TelsaviaCustom_Inventory2_CountOnly_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuRFTagCmd_TelsaviaCustom_Inventory2_CountWithUID_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuRFTagCmd_TelsaviaCustom_LockBytes_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
         private void menuRFTagCmd_TelsaviaCustom_RDLOOPCmd_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuRFTagCmd_TelsaviaCustom_ReadBytes_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuRFTagCmd_TelsaviaCustom_SimpleRead_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuRFTagCmd_TelsaviaCustom_SimpleWrite_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuRFTagCmd_TelsaviaCustom_TKY_LockPassword_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuRFTagCmd_TelsaviaCustom_TKY_PasswordProtectAFI_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuRFTagCmd_TelsaviaCustom_TKY_SendPassword_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuRFTagCmd_TelsaviaCustom_TKY_SetPassword_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuRFTagCmd_TelsaviaCustom_TKY_WriteAFI_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuRFTagCmd_TelsaviaCustom_TKY_WritePassword_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuRFTagCmd_TelsaviaCustom_WriteBytes_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
         private void menuRFTagCmd_WriteAFI_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
         private void menuRFTagCmd_WriteDSFID_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
         private void menuRFTagCmd_WriteMultiBlock_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }

@@ -858,6 +858,8 @@ namespace TR3NET2008Lib
         public enum dlgtype
         {
             ExLockBlock,
+            LockBytes,
+            HFIPlus_Lock2Blocks,
         }
         public LockInputInfo ctrlDATA;
         public TR3DlgLockInput2(TR3DlgLockInput2.dlgtype p0) : base(p0) { }
