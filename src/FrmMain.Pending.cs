@@ -104,33 +104,6 @@ namespace TR3RWManager
         private void menuRFTagCmd_ResetToReady_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
         private void menuRFTagCmd_SelectTag_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
         private void menuRFTagCmd_StayQuiet_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuRFTagCmd_TagCustum_MB89R112_FastInventory_AFIOFF_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuRFTagCmd_TagCustum_MB89R112_FastInventory_AFION_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuRFTagCmd_TagCustum_MB89R112_FastReadMultipleBlocks_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuRFTagCmd_TagCustum_MB89R112_FastReadSingleBlock_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuRFTagCmd_TagCustum_MB89R112_FastWriteSingleBlock_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuRFTagCmd_TagCustum_MB89R112_GetMultipleReadLockStatus_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuRFTagCmd_TagCustum_MB89R112_ReadLockBlock_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuRFTagCmd_TagCustum_MB89R112_ReadMultipleBlocks_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuRFTagCmd_TagCustum_MB89R112_ReadSingleBlock_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuRFTagCmd_TagCustum_MB89R112_RefreshSystemBlocks_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuRFTagCmd_TagCustum_MB89R112_WriteSingleBlock_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuRFTagCmd_TagCustum_MB89R118_EAS_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuRFTagCmd_TagCustum_MB89R118_FastInventory_AFIOFF_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuRFTagCmd_TagCustum_MB89R118_FastInventory_AFION_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuRFTagCmd_TagCustum_MB89R118_FastReadMultipleBlocksUnlimited_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuRFTagCmd_TagCustum_MB89R118_FastReadMultipleBlocks_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuRFTagCmd_TagCustum_MB89R118_FastReadSingleBlock_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuRFTagCmd_TagCustum_MB89R118_FastWriteEAS_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuRFTagCmd_TagCustum_MB89R118_FastWriteMultipleBlocks_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuRFTagCmd_TagCustum_MB89R118_FastWriteSingleBlock_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuRFTagCmd_TagCustum_MB89R118_ReadMultipleBlocksUnlimited_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuRFTagCmd_TagCustum_MB89R118_WriteEAS_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuRFTagCmd_TagCustum_MB89R119_EAS_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuRFTagCmd_TagCustum_MB89R119_FastInventory_AFIOFF_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuRFTagCmd_TagCustum_MB89R119_FastInventory_AFION_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuRFTagCmd_TagCustum_MB89R119_Kill_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuRFTagCmd_TagCustum_MB89R119_WriteEAS_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
         private void menuRFTagCmd_TagCustum_SLIL_DestroySLIL_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
         private void menuRFTagCmd_TagCustum_SLIL_EASAlarm_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
         private void menuRFTagCmd_TagCustum_SLIL_EnablePrivacy_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
@@ -352,8 +325,6 @@ namespace TR3RWManager
         private bool DirectInput(byte[] p0) { throw new NotImplementedException(); }
         private bool EPC_Inventory(EPC_InventoryCmdParamInfo p0) { throw new NotImplementedException(); }
         private bool EPC_InventoryRead(EPC_InventoryReadCmdParamInfo p0) { throw new NotImplementedException(); }
-        private bool FJ_FastReadMultipleBlocksUnlimited(ISO15693DirectOption directOption, byte p1, int p2, int p3, byte[] p4) { throw new NotImplementedException(); }
-        private bool FJ_FastWriteMultipleBlocks(ISO15693DirectOption option, byte p1, byte p2, int p3, byte[] p4, byte[] p5) { throw new NotImplementedException(); }
         private bool MifareAuthentication(MF_AuthKey p0, byte p1) { throw new NotImplementedException(); }
         private bool MifareInitKey(MF_InitKey p0) { throw new NotImplementedException(); }
         private bool MifareRead(byte p0) { throw new NotImplementedException(); }
