@@ -90,39 +90,6 @@ namespace TR3RWManager
         private void menuRFTagCmd_ResetToReady_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
         private void menuRFTagCmd_SelectTag_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
         private void menuRFTagCmd_StayQuiet_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuRFTagCmd_TagCustum_HFIPlus_Lock2Blocks_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuRFTagCmd_TagCustum_HFIPlus_Write2Blocks_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuRFTagCmd_TagCustum_HFIPro_Kill_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuRFTagCmd_TagCustum_HFIPro_WriteSingleBlockPwd_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuRFTagCmd_TagCustum_MB89R112_FastInventory_AFIOFF_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuRFTagCmd_TagCustum_MB89R112_FastInventory_AFION_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuRFTagCmd_TagCustum_MB89R112_FastReadMultipleBlocks_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuRFTagCmd_TagCustum_MB89R112_FastReadSingleBlock_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuRFTagCmd_TagCustum_MB89R112_FastWriteSingleBlock_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuRFTagCmd_TagCustum_MB89R112_GetMultipleReadLockStatus_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuRFTagCmd_TagCustum_MB89R112_ReadLockBlock_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuRFTagCmd_TagCustum_MB89R112_ReadMultipleBlocks_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuRFTagCmd_TagCustum_MB89R112_ReadSingleBlock_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuRFTagCmd_TagCustum_MB89R112_RefreshSystemBlocks_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuRFTagCmd_TagCustum_MB89R112_WriteSingleBlock_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuRFTagCmd_TagCustum_MB89R118_EAS_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuRFTagCmd_TagCustum_MB89R118_FastInventory_AFIOFF_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuRFTagCmd_TagCustum_MB89R118_FastInventory_AFION_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuRFTagCmd_TagCustum_MB89R118_FastReadMultipleBlocksUnlimited_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuRFTagCmd_TagCustum_MB89R118_FastReadMultipleBlocks_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuRFTagCmd_TagCustum_MB89R118_FastReadSingleBlock_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuRFTagCmd_TagCustum_MB89R118_FastWriteEAS_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuRFTagCmd_TagCustum_MB89R118_FastWriteMultipleBlocks_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuRFTagCmd_TagCustum_MB89R118_FastWriteSingleBlock_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuRFTagCmd_TagCustum_MB89R118_ReadMultipleBlocksUnlimited_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuRFTagCmd_TagCustum_MB89R118_WriteEAS_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuRFTagCmd_TagCustum_MB89R119_EAS_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuRFTagCmd_TagCustum_MB89R119_FastInventory_AFIOFF_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuRFTagCmd_TagCustum_MB89R119_FastInventory_AFION_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuRFTagCmd_TagCustum_MB89R119_Kill_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuRFTagCmd_TagCustum_MB89R119_WriteEAS_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuRFTagCmd_TagCustum_Myd_MydRead_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuRFTagCmd_TagCustum_Myd_MydWrite_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
         private void menuRFTagCmd_TagCustum_SLIL_DestroySLIL_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
         private void menuRFTagCmd_TagCustum_SLIL_EASAlarm_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
         private void menuRFTagCmd_TagCustum_SLIL_EnablePrivacy_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
@@ -233,20 +200,7 @@ namespace TR3RWManager
         private void menuRFTagCmd_TagCustum_SLI_ResetEAS_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
         private void menuRFTagCmd_TagCustum_SLI_SetEAS_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
         private void menuRFTagCmd_TagData_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuRFTagCmd_TelsaviaCustom_Inventory2_CountOnly_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuRFTagCmd_TelsaviaCustom_Inventory2_CountWithUID_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuRFTagCmd_TelsaviaCustom_LockBytes_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
         private void menuRFTagCmd_TelsaviaCustom_RDLOOPCmd_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuRFTagCmd_TelsaviaCustom_ReadBytes_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuRFTagCmd_TelsaviaCustom_SimpleRead_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuRFTagCmd_TelsaviaCustom_SimpleWrite_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuRFTagCmd_TelsaviaCustom_TKY_LockPassword_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuRFTagCmd_TelsaviaCustom_TKY_PasswordProtectAFI_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuRFTagCmd_TelsaviaCustom_TKY_SendPassword_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuRFTagCmd_TelsaviaCustom_TKY_SetPassword_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuRFTagCmd_TelsaviaCustom_TKY_WriteAFI_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuRFTagCmd_TelsaviaCustom_TKY_WritePassword_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuRFTagCmd_TelsaviaCustom_WriteBytes_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
         private void menuRFTagCmd_WriteAFI_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
         private void menuRFTagCmd_WriteDSFID_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
         private void menuRFTagCmd_WriteMultiBlock_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
@@ -355,8 +309,6 @@ namespace TR3RWManager
         private bool Anticol3() { throw new NotImplementedException(); }
         private ushort CalcNDEFCheckSum(byte[] p0, int p1, int p2) { throw new NotImplementedException(); }
         private bool DirectInput(byte[] p0) { throw new NotImplementedException(); }
-        private bool FJ_FastReadMultipleBlocksUnlimited(ISO15693DirectOption directOption, byte p1, int p2, int p3, byte[] p4) { throw new NotImplementedException(); }
-        private bool FJ_FastWriteMultipleBlocks(ISO15693DirectOption option, byte p1, byte p2, int p3, byte[] p4, byte[] p5) { throw new NotImplementedException(); }
         private bool MifareAuthentication(MF_AuthKey p0, byte p1) { throw new NotImplementedException(); }
         private bool MifareInitKey(MF_InitKey p0) { throw new NotImplementedException(); }
         private bool MifareRead(byte p0) { throw new NotImplementedException(); }
