@@ -131,10 +131,10 @@ namespace TR3NET2008Lib
         partial void RegisterNFC();
         partial void RegisterGate();
 
-        /// <summary>Registers the answer to the controller method of that name.</summary>
+        /// <summary>Registers the answer to the controller method of that name; one area answers each.</summary>
         private void Add(string command, Func<object[], Answer> handler)
         {
-            m_Commands[command] = handler;
+            m_Commands.Add(command, handler);
         }
 
         public static Tag NewISO15693(byte[] uid, int blocks, int blockSize)
