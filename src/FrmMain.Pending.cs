@@ -10,22 +10,9 @@ namespace TR3RWManager
     {
         private void bt_DataClear_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
         private void bt_ReadBytes_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void bt_SetActionMode_Auto_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void bt_SetActionMode_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void bt_SetActionMode_Cmd_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void bt_SetActionMode_EPCInventoryRead_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void bt_SetActionMode_EPCInventory_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void bt_SetActionMode_InvContinue_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void bt_SetActionMode_RD_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
         private void bt_WriteBytes_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
         private void cMenu_AppClose_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
         private void cMenu_DataClear_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void cMenu_SetActionMode_Auto_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void cMenu_SetActionMode_Cmd_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void cMenu_SetActionMode_EPCInventoryRead_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void cMenu_SetActionMode_EPCInventory_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void cMenu_SetActionMode_InvContinue_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void cMenu_SetActionMode_RD_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
         private void cMenu_TaglstClear_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
         private void cMenu_UIIlstClear_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
         private void menuConnConf_IFConf_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
@@ -250,7 +237,6 @@ namespace TR3RWManager
         private void menuRFTagCmd_TelsaviaCustom_Inventory2_CountOnly_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
         private void menuRFTagCmd_TelsaviaCustom_Inventory2_CountWithUID_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
         private void menuRFTagCmd_TelsaviaCustom_LockBytes_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuRFTagCmd_TelsaviaCustom_RDLOOPCmd_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
         private void menuRFTagCmd_TelsaviaCustom_ReadBytes_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
         private void menuRFTagCmd_TelsaviaCustom_SimpleRead_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
         private void menuRFTagCmd_TelsaviaCustom_SimpleWrite_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
@@ -265,34 +251,6 @@ namespace TR3RWManager
         private void menuRFTagCmd_WriteDSFID_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
         private void menuRFTagCmd_WriteMultiBlock_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
         private void menuRFTagCmd_WriteSingleBlock_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuRWConf_CDTuning_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuRWConf_ReadAFI_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuRWConf_ReadAntLEDSW_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuRWConf_ReadAntiColMode_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuRWConf_ReadAutoRDParam_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuRWConf_ReadCDParam_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuRWConf_ReadIO01Value_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuRWConf_ReadIO02Value_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuRWConf_ReadRFCarrierSetting_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuRWConf_ReadRFCommunication_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuRWConf_ReadRFLevel_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuRWConf_ReadRFTagMode_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuRWConf_ReadRSSI_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuRWConf_ReadRWActionMode_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuRWConf_ReadS6700CompMode_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuRWConf_WriteAntLEDSW_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuRWConf_WriteAntiColMode_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuRWConf_WriteAutoRDParam_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuRWConf_WriteCDParam_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuRWConf_WriteIO01Value_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuRWConf_WriteIO02Value_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuRWConf_WriteRFCarrierSetting_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuRWConf_WriteRFCommunication_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuRWConf_WriteRFLevel_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuRWConf_WriteRFTagMode_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuRWConf_WriteRWAFI_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuRWConf_WriteRWActionMode_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuRWConf_WriteS6700CompMode_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
         private void menuRWCtrl_CtrlBuzzer_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
         private void menuRWCtrl_CtrlLEDBuzzer_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
         private void menuRWCtrl_CtrlLED_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }

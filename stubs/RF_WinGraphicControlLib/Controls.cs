@@ -3,7 +3,26 @@ namespace RF_WinGraphicControlLib
 {
     public class RFOriginalButton : System.Windows.Forms.Button
     {
-        public bool SelectedActivePaint { get; set; }
+        private bool m_SelectedActivePaint;
+
+        /// <summary>The button is the selected one of its group: it is drawn with a frame.</summary>
+        public bool SelectedActivePaint
+        {
+            get { return m_SelectedActivePaint; }
+            set { m_SelectedActivePaint = value; Invalidate(); }
+        }
+
+        protected override void OnPaint(System.Windows.Forms.PaintEventArgs e)
+        {
+            base.OnPaint(e);
+            if (m_SelectedActivePaint)
+            {
+                using (System.Drawing.Pen pen = new System.Drawing.Pen(System.Drawing.Color.OrangeRed, 3))
+                {
+                    e.Graphics.DrawRectangle(pen, 1, 1, Width - 3, Height - 3);
+                }
+            }
+        }
     }
 
     public class RFOriginalDataGridView : System.Windows.Forms.DataGridView

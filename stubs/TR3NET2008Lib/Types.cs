@@ -370,7 +370,7 @@ namespace TR3NET2008Lib
     public class IOPortInfo
     {
         // the four port bytes of the reader's answer
-        internal byte[] Values;
+        public byte[] Values;
     }
 
     public class ISO15693DirectOption
