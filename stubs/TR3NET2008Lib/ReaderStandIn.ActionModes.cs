@@ -40,7 +40,6 @@ namespace TR3NET2008Lib
 
         partial void RegisterActionModes()
         {
-            Tags.Add(new Tag { Kind = "EPC", UID = new byte[] { 0x30, 0x00, 0xE2, 0x00, 0x34, 0x12, 0x01, 0x23, 0x45, 0x67, 0x89, 0xAB }, Blocks = new byte[][] { new byte[] { 0xE2, 0x80 }, new byte[] { 0x11, 0x05 } }, Locked = new bool[2] });
             Add("GetRWActionMode", a => ActionModeAnswer());
             Add("SetRWActionMode", a =>
             {
@@ -121,20 +120,21 @@ namespace TR3NET2008Lib
                     if (tag.Kind != "ISO15693") return null;
                     return new Reply { Command = TR3_SendCommand.TRF796X_DirectCommandI, Data = TagBytes(tag, RDLoop.StartBlock, RDLoop.ReadByteLength), UID = tag.UID };
                 case TR3_ScanMode.EPC_INV_MODE:
-                    if (tag.Kind != "EPC") return null;
-                    return new Reply { Command = TR3_SendCommand.EPC_CMD_Q5, Data = tag.UID, UID = Reversed(tag.UID) };
+                    if (tag.Kind != "EPC" || tag.Killed) return null;
+                    return new Reply { Command = TR3_SendCommand.EPC_CMD_Q5, Data = UII(tag), UID = Reversed(UII(tag)) };
                 case TR3_ScanMode.EPC_INVRD_MODE:
                 {
-                    if (tag.Kind != "EPC") return null;
-                    // frame: UII length, UII, data length, data; DataBainary: UII and data
-                    byte[] data = TagBytes(tag, 0, tag.Blocks.Length * tag.Blocks[0].Length);
-                    List<byte> frame = new List<byte> { (byte)tag.UID.Length };
-                    frame.AddRange(tag.UID);
+                    if (tag.Kind != "EPC" || tag.Killed) return null;
+                    // frame: UII length, UII, data length, data (the TID bank); DataBainary: UII and data
+                    byte[] uii = UII(tag);
+                    byte[] data = tag.Blocks[2];
+                    List<byte> frame = new List<byte> { (byte)uii.Length };
+                    frame.AddRange(uii);
                     frame.Add((byte)data.Length);
                     frame.AddRange(data);
-                    List<byte> binary = new List<byte>(tag.UID);
+                    List<byte> binary = new List<byte>(uii);
                     binary.AddRange(data);
-                    return new StreamReply { Command = TR3_SendCommand.EPC_CMD_Q7, Data = frame.ToArray(), Binary = binary.ToArray(), UID = Reversed(tag.UID) };
+                    return new StreamReply { Command = TR3_SendCommand.EPC_CMD_Q7, Data = frame.ToArray(), Binary = binary.ToArray(), UID = Reversed(uii) };
                 }
             }
             return null;
@@ -146,13 +146,6 @@ namespace TR3NET2008Lib
             List<byte> bytes = new List<byte>();
             for (int i = block; i < tag.Blocks.Length && bytes.Count < length; i++) bytes.AddRange(tag.Blocks[i]);
             return bytes.GetRange(0, Math.Min(length, bytes.Count)).ToArray();
-        }
-
-        private static byte[] Reversed(byte[] bytes)
-        {
-            byte[] copy = (byte[])bytes.Clone();
-            Array.Reverse(copy);
-            return copy;
         }
     }
 }

@@ -286,12 +286,5 @@ namespace TR3NET2008Lib
             }
             return true;
         }
-
-        private static byte[] Reversed(byte[] bytes)
-        {
-            byte[] copy = (byte[])bytes.Clone();
-            Array.Reverse(copy);
-            return copy;
-        }
     }
 }

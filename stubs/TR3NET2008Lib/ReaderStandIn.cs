@@ -180,6 +180,14 @@ namespace TR3NET2008Lib
             return null;
         }
 
+        /// <summary>The bytes in the other order (a UID as it travels, or as it is shown).</summary>
+        public static byte[] Reversed(byte[] bytes)
+        {
+            byte[] copy = (byte[])bytes.Clone();
+            Array.Reverse(copy);
+            return copy;
+        }
+
         public static bool SameBytes(byte[] a, byte[] b)
         {
             if (a == null || b == null || a.Length != b.Length) return false;

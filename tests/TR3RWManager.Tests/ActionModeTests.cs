@@ -55,8 +55,8 @@ namespace TR3RWManager.Tests
                     host.Click("cMenu_SetActionMode_EPCInventoryRead");
                     Assert.Equal("EPCインベントリリードモード", host.Field<Label>("lbl_CurrentActionMode").Text);
                     Assert.True(host.WaitFor(() => grid.Rows.Count > 0), host.Log);
-                    Assert.Equal("3000E20034120123456789AB", grid.Rows[0].Cells[3].Value);
-                    Assert.StartsWith("UII : 30 00 E2 00 34 12 01 23 45 67 89 AB", (string)grid.Rows[0].Cells[2].Value);
+                    Assert.Equal("3000E20034120123456789ABCD01", grid.Rows[0].Cells[3].Value);
+                    Assert.StartsWith("UII : 30 00 E2 00 34 12 01 23 45 67 89 AB CD 01", (string)grid.Rows[0].Cells[2].Value);
                     host.Click("cMenu_SetActionMode_Cmd");
                 }
             }
