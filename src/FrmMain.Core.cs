@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Threading;
 using System.Windows.Forms;
 using TR3NET2008Lib;
@@ -62,8 +63,20 @@ namespace TR3RWManager
             public string Row;
         }
 
+        /// <summary> ログ行を表示する。ログ出力が有効なら、ログ出力先フォルダの日付ごとのファイルにも書く。 </summary>
         private void AddLog(string inputString)
         {
+            if (m_xmlTR3RWManager.Application.ActiveLog == APL_ActiveLog.Enable)
+            {
+                try
+                {
+                    File.AppendAllText(Path.Combine(m_xmlTR3RWManager.Application.LogFolder, "TR3RWManager_" + DateTime.Now.ToString("yyyyMMdd") + ".log"), inputString + "\r\n");
+                }
+                catch (Exception ex) when (ex is IOException || ex is UnauthorizedAccessException || ex is ArgumentException)
+                {
+                    // the log folder can't be written: the line is only shown
+                }
+            }
             txt_Log.AppendText(inputString + "\n");
             txt_Log.SelectionStart = txt_Log.TextLength;
             txt_Log.ScrollToCaret();
@@ -198,7 +211,7 @@ namespace TR3RWManager
             else
             {
                 lbl_CurrentIFInfo01.Text = "COM" + info.SerialPort;
-                lbl_CurrentIFInfo02.Text = info.SerialSpd.ToString();
+                lbl_CurrentIFInfo02.Text = new[] { "9600", "19200", "38400", "115200" }[(int)info.SerialSpd] + "bps";
             }
         }
 

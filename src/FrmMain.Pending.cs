@@ -8,7 +8,6 @@ namespace TR3RWManager
 {
     public partial class FrmMain : Form
     {
-        private void bt_DataClear_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
         private void bt_ReadBytes_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
         private void bt_SetActionMode_Auto_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
         private void bt_SetActionMode_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
@@ -18,22 +17,12 @@ namespace TR3RWManager
         private void bt_SetActionMode_InvContinue_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
         private void bt_SetActionMode_RD_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
         private void bt_WriteBytes_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void cMenu_AppClose_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void cMenu_DataClear_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
         private void cMenu_SetActionMode_Auto_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
         private void cMenu_SetActionMode_Cmd_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
         private void cMenu_SetActionMode_EPCInventoryRead_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
         private void cMenu_SetActionMode_EPCInventory_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
         private void cMenu_SetActionMode_InvContinue_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
         private void cMenu_SetActionMode_RD_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void cMenu_TaglstClear_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void cMenu_UIIlstClear_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuConnConf_IFConf_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuConnConf_RWAutoSearch_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuConnConf_UpdateConnSpd_115200_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuConnConf_UpdateConnSpd_19200_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuConnConf_UpdateConnSpd_38400_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuConnConf_UpdateConnSpd_9600_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
         private void menuEEPROMConf_DetailConf_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
         private void menuEEPROMConf_EEPROMByteRead_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
         private void menuEEPROMConf_EEPROMByteWrite_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
@@ -53,9 +42,6 @@ namespace TR3RWManager
         private void menuEPC_SetEPCAutoReadParam_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
         private void menuEPC_SetEPCSelectCmdParam_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
         private void menuEPC_Write_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuFile_AppClose_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuFile_CSVImportUII_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuFile_CSVImport_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
         private void menuGateOnly_CancelAntMatching_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
         private void menuGateOnly_EEPROMConf_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
         private void menuGateOnly_GateReadCount_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
@@ -79,8 +65,6 @@ namespace TR3RWManager
         private void menuGateOnly_SetVoiceVolume_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
         private void menuGateOnly_StartAntMatching_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
         private void menuGateOnly_WriteGateActionMode_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuHelp_AppConf_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuHelp_VersionInfo_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
         private void menuNFC_Type5_ExLockSingleBlock_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
         private void menuNFC_Type5_ExReadMultipleBlock_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
         private void menuNFC_Type5_ExReadSingleBlock_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }

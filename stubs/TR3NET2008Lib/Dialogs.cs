@@ -122,12 +122,19 @@ namespace TR3NET2008Lib
         {
             m_Error = null;
             foreach (Action store in m_Store) store();
+            if (m_Error == null) m_Error = CheckData();
             if (m_Error != null)
             {
                 MessageBox.Show(this, m_Error, Text);
                 return;
             }
             DialogResult = DialogResult.OK;
+        }
+
+        /// <summary>The dialog's own check of the entered values: a message, or null when they may be taken.</summary>
+        protected virtual string CheckData()
+        {
+            return null;
         }
 
         private void AddMembers(Type type, Func<object> get, Action<object> set, string prefix, int depth)
@@ -194,6 +201,21 @@ namespace TR3NET2008Lib
             editor.Name = name;
             m_Table.Controls.Add(new Label { Text = name, AutoSize = true });
             m_Table.Controls.Add(editor);
+        }
+    }
+
+    /// <summary>The interface settings: serial port and speed, or LAN address and port.</summary>
+    public class TR3DlgRWInterface : DataDialog
+    {
+        public RWInterfaceInfo ctrlDATA;
+
+        protected override string CheckData()
+        {
+            if (ctrlDATA.RWInterface == TR3_RWInterface.LAN && string.IsNullOrEmpty(ctrlDATA.ServerIPAddr))
+            {
+                return "IPアドレスを入力してください。";
+            }
+            return null;
         }
     }
 }

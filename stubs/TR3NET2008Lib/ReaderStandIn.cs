@@ -64,7 +64,7 @@ namespace TR3NET2008Lib
         public byte[] CurrentUID = new byte[8];
         private readonly Dictionary<string, Func<object[], Answer>> m_Commands = new Dictionary<string, Func<object[], Answer>>();
 
-        /// <summary>The reader that answers at the given interface: any serial port, or a LAN address on this machine.</summary>
+        /// <summary>The reader that answers at the given interface: any serial port at the reader's speed, or a LAN address on this machine.</summary>
         public static ReaderStandIn Connect(RWInterfaceInfo rwInterface)
         {
             if (rwInterface.RWInterface == TR3_RWInterface.LAN)
@@ -74,7 +74,7 @@ namespace TR3NET2008Lib
                 bool local = host == "localhost" || (IPAddress.TryParse(host, out address) && IPAddress.IsLoopback(address));
                 return local && rwInterface.ServerTCPPort > 0 ? s_Reader : null;
             }
-            return rwInterface.SerialPort > 0 ? s_Reader : null;
+            return rwInterface.SerialPort > 0 && rwInterface.SerialSpd == s_Reader.SerialSpd ? s_Reader : null;
         }
 
         public static ReaderStandIn Current
