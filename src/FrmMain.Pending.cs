@@ -137,38 +137,6 @@ namespace TR3RWManager
         private void menuRFTagCmd_TagCustum_MB89R119_WriteEAS_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
         private void menuRFTagCmd_TagCustum_Myd_MydRead_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
         private void menuRFTagCmd_TagCustum_Myd_MydWrite_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuRFTagCmd_TagCustum_SLIL_DestroySLIL_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuRFTagCmd_TagCustum_SLIL_EASAlarm_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuRFTagCmd_TagCustum_SLIL_EnablePrivacy_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuRFTagCmd_TagCustum_SLIL_FastInventoryPageRead_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuRFTagCmd_TagCustum_SLIL_GetRandomNumber_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuRFTagCmd_TagCustum_SLIL_InventoryPageRead_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuRFTagCmd_TagCustum_SLIL_LockEAS_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuRFTagCmd_TagCustum_SLIL_LockPassword_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuRFTagCmd_TagCustum_SLIL_PasswordProtectEAS_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuRFTagCmd_TagCustum_SLIL_ResetEAS_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuRFTagCmd_TagCustum_SLIL_SetEAS_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuRFTagCmd_TagCustum_SLIL_SetPassword_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuRFTagCmd_TagCustum_SLIL_WriteEASID_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuRFTagCmd_TagCustum_SLIL_WritePassword_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuRFTagCmd_TagCustum_SLIS_64bitPasswordProtection_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuRFTagCmd_TagCustum_SLIS_DestroySLIS_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuRFTagCmd_TagCustum_SLIS_EASAlarm_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuRFTagCmd_TagCustum_SLIS_EnablePrivacy_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuRFTagCmd_TagCustum_SLIS_FastInventoryPageRead_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuRFTagCmd_TagCustum_SLIS_GetMultipleBlockProtectionStatus_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuRFTagCmd_TagCustum_SLIS_GetRandomNumber_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuRFTagCmd_TagCustum_SLIS_InventoryPageRead_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuRFTagCmd_TagCustum_SLIS_LockEAS_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuRFTagCmd_TagCustum_SLIS_LockPageProtectionCondition_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuRFTagCmd_TagCustum_SLIS_LockPassword_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuRFTagCmd_TagCustum_SLIS_PasswordProtectEAS_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuRFTagCmd_TagCustum_SLIS_ProtectPage_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuRFTagCmd_TagCustum_SLIS_ResetEAS_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuRFTagCmd_TagCustum_SLIS_SetEAS_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuRFTagCmd_TagCustum_SLIS_SetPassword_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuRFTagCmd_TagCustum_SLIS_WriteEASID_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuRFTagCmd_TagCustum_SLIS_WritePassword_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
         private void menuRFTagCmd_TagCustum_SLIX2_64bitPasswordProtection_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
         private void menuRFTagCmd_TagCustum_SLIX2_Certification_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
         private void menuRFTagCmd_TagCustum_SLIX2_CountPreset_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
@@ -229,23 +197,6 @@ namespace TR3RWManager
         private void menuRFTagCmd_TagCustum_SLIXS_SetPassword_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
         private void menuRFTagCmd_TagCustum_SLIXS_WriteEASID_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
         private void menuRFTagCmd_TagCustum_SLIXS_WritePassword_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuRFTagCmd_TagCustum_SLIX_EASAlarm_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuRFTagCmd_TagCustum_SLIX_FastInventoryRead_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuRFTagCmd_TagCustum_SLIX_GetRandomNumber_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuRFTagCmd_TagCustum_SLIX_InventoryRead_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuRFTagCmd_TagCustum_SLIX_LockEAS_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuRFTagCmd_TagCustum_SLIX_LockPassword_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuRFTagCmd_TagCustum_SLIX_PasswordProtectEASAFI_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuRFTagCmd_TagCustum_SLIX_ResetEAS_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuRFTagCmd_TagCustum_SLIX_SetEAS_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuRFTagCmd_TagCustum_SLIX_SetPassword_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuRFTagCmd_TagCustum_SLIX_WritePassword_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuRFTagCmd_TagCustum_SLI_EASAlarm_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuRFTagCmd_TagCustum_SLI_FastInventoryRead_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuRFTagCmd_TagCustum_SLI_InventoryRead_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuRFTagCmd_TagCustum_SLI_LockEAS_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuRFTagCmd_TagCustum_SLI_ResetEAS_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuRFTagCmd_TagCustum_SLI_SetEAS_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
         private void menuRFTagCmd_TagData_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
         private void menuRFTagCmd_TelsaviaCustom_Inventory2_CountOnly_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
         private void menuRFTagCmd_TelsaviaCustom_Inventory2_CountWithUID_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
