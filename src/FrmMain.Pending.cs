@@ -137,66 +137,6 @@ namespace TR3RWManager
         private void menuRFTagCmd_TagCustum_MB89R119_WriteEAS_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
         private void menuRFTagCmd_TagCustum_Myd_MydRead_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
         private void menuRFTagCmd_TagCustum_Myd_MydWrite_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuRFTagCmd_TagCustum_SLIX2_64bitPasswordProtection_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuRFTagCmd_TagCustum_SLIX2_Certification_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuRFTagCmd_TagCustum_SLIX2_CountPreset_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuRFTagCmd_TagCustum_SLIX2_Counter_Display_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuRFTagCmd_TagCustum_SLIX2_Counter_increment_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuRFTagCmd_TagCustum_SLIX2_DestroySLIX2_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuRFTagCmd_TagCustum_SLIX2_EASAlarm_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuRFTagCmd_TagCustum_SLIX2_EnablePrivacy_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuRFTagCmd_TagCustum_SLIX2_FastInventoryRead_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuRFTagCmd_TagCustum_SLIX2_GetNXPSystemInfo_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuRFTagCmd_TagCustum_SLIX2_GetRandomNumber_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuRFTagCmd_TagCustum_SLIX2_InventoryRead_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuRFTagCmd_TagCustum_SLIX2_LockEAS_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuRFTagCmd_TagCustum_SLIX2_LockPageProtectionCondition_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuRFTagCmd_TagCustum_SLIX2_LockPassword_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuRFTagCmd_TagCustum_SLIX2_PasswordProtectEASAFI_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuRFTagCmd_TagCustum_SLIX2_Password_Change_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuRFTagCmd_TagCustum_SLIX2_PrivacyMode_Reset_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuRFTagCmd_TagCustum_SLIX2_PrivacyMode_Set_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuRFTagCmd_TagCustum_SLIX2_ProtectPage_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuRFTagCmd_TagCustum_SLIX2_ReadSignature_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuRFTagCmd_TagCustum_SLIX2_ResetEAS_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuRFTagCmd_TagCustum_SLIX2_SecurityStatus_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuRFTagCmd_TagCustum_SLIX2_SetEAS_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuRFTagCmd_TagCustum_SLIX2_SetPassword_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuRFTagCmd_TagCustum_SLIX2_StayQuietPersistent_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuRFTagCmd_TagCustum_SLIX2_WriteEASID_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuRFTagCmd_TagCustum_SLIX2_WritePassword_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuRFTagCmd_TagCustum_SLIXL_DestroySLIXL_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuRFTagCmd_TagCustum_SLIXL_EASAlarm_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuRFTagCmd_TagCustum_SLIXL_EnablePrivacy_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuRFTagCmd_TagCustum_SLIXL_FastInventoryPageRead_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuRFTagCmd_TagCustum_SLIXL_GetRandomNumber_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuRFTagCmd_TagCustum_SLIXL_InventoryPageRead_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuRFTagCmd_TagCustum_SLIXL_LockEAS_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuRFTagCmd_TagCustum_SLIXL_LockPassword_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuRFTagCmd_TagCustum_SLIXL_PasswordProtectEASAFI_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuRFTagCmd_TagCustum_SLIXL_ResetEAS_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuRFTagCmd_TagCustum_SLIXL_SetEAS_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuRFTagCmd_TagCustum_SLIXL_SetPassword_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuRFTagCmd_TagCustum_SLIXL_WriteEASID_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuRFTagCmd_TagCustum_SLIXL_WritePassword_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuRFTagCmd_TagCustum_SLIXS_64bitPasswordProtection_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuRFTagCmd_TagCustum_SLIXS_DestroySLIXS_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuRFTagCmd_TagCustum_SLIXS_EASAlarm_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuRFTagCmd_TagCustum_SLIXS_EnablePrivacy_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuRFTagCmd_TagCustum_SLIXS_FastInventoryPageRead_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuRFTagCmd_TagCustum_SLIXS_GetMultipleBlockProtectionStatus_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuRFTagCmd_TagCustum_SLIXS_GetRandomNumber_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuRFTagCmd_TagCustum_SLIXS_InventoryPageRead_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuRFTagCmd_TagCustum_SLIXS_LockEAS_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuRFTagCmd_TagCustum_SLIXS_LockPageProtectionCondition_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuRFTagCmd_TagCustum_SLIXS_LockPassword_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuRFTagCmd_TagCustum_SLIXS_PasswordProtectEASAFI_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuRFTagCmd_TagCustum_SLIXS_ProtectPage_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuRFTagCmd_TagCustum_SLIXS_ResetEAS_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuRFTagCmd_TagCustum_SLIXS_SetEAS_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuRFTagCmd_TagCustum_SLIXS_SetPassword_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuRFTagCmd_TagCustum_SLIXS_WriteEASID_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuRFTagCmd_TagCustum_SLIXS_WritePassword_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
         private void menuRFTagCmd_TagData_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
         private void menuRFTagCmd_TelsaviaCustom_Inventory2_CountOnly_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
         private void menuRFTagCmd_TelsaviaCustom_Inventory2_CountWithUID_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }

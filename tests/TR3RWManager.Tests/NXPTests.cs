@@ -4,10 +4,11 @@ using Xunit;
 
 namespace TR3RWManager.Tests
 {
-    /// <summary>The I-CODE SLI, SLI-S, SLI-L and SLIX custom commands against the stand-in's ICODE tags.</summary>
+    /// <summary>The I-CODE SLI, SLI-S, SLI-L, SLIX, SLIX-S, SLIX-L and SLIX2 custom commands against the stand-in's ICODE tags.</summary>
     public class NXPTests
     {
-        internal const string SLI = "E004010000000051", SLIS = "E004020000000052", SLIL = "E004030000000053", SLIX = "E004011000000054";
+        internal const string SLI = "E004010000000051", SLIS = "E004020000000052", SLIL = "E004030000000053", SLIX = "E004011000000054",
+            SLIXL = "E004031000000056", SLIX2 = "E004010800000057";
 
         internal static ReaderStandIn.Tag Tag(string chip)
         {
@@ -136,6 +137,71 @@ namespace TR3RWManager.Tests
                 Address(host, null);
             }
             Tag("SLIL").Destroyed = false;
+        }
+    
+        [Fact]
+        public void SLIX2ShowsItsSignatureAndTheProtectionSetInItsSystemInfo()
+        {
+            Dictionary<string, string> protect = Password("WRITE", 1);
+            protect.Remove("PassID");
+            foreach (string psw in new[] { "PSW01", "PSW02", "PSW03", "PSW04" }) { protect["WR" + psw] = protect[psw]; protect.Remove(psw); }
+            protect["WRSetExe"] = "True";
+            protect["PPAd"] = "40";
+            protect["PageH_St"] = "ReadWriteProtected";
+            using (FormHost host = new FormHost())
+            {
+                Address(host, SLIX2);
+                Assert.Contains("Signature : " + functionGroup.ByteArrayToHexString(Tag("SLIX2").Signature, true), Run(host, "menuRFTagCmd_TagCustum_SLIX2_ReadSignature"));
+                Assert.Contains("エラー情報 : 0F", Run(host, "menuRFTagCmd_TagCustum_SLIX2_ProtectPage", "NXPDlgProtectPage2", protect));
+                foreach (string psw in new[] { "WRPSW01", "WRPSW02", "WRPSW03", "WRPSW04" }) protect[psw] = "0";
+                Run(host, "menuRFTagCmd_TagCustum_SLIX2_ProtectPage", "NXPDlgProtectPage2", protect);
+                string info = Run(host, "menuRFTagCmd_TagCustum_SLIX2_GetNXPSystemInfo");
+                Assert.Contains("PP Pointer(hex)    : 28h", info);
+                Assert.Contains("PageLow  Read  PP  : Not Protected", info);
+                Assert.Contains("PageHigh Write PP  : Protected", info);
+                protect["PageH_St"] = "NotProtected";
+                Run(host, "menuRFTagCmd_TagCustum_SLIX2_ProtectPage", "NXPDlgProtectPage2", protect);
+                Address(host, null);
+            }
+        }
+
+        [Fact]
+        public void PrivacyWithThePasswordInTheCommandHidesTheTagUntilThePassword()
+        {
+            Dictionary<string, string> page0 = new Dictionary<string, string>
+                { { "ReadData", "READ" }, { "StartBlock", "0" }, { "ReadBlockLength", "0" }, { "AFIOption", "AFIOption_OFF" } };
+            using (FormHost host = new FormHost())
+            {
+                Address(host, SLIXL);
+                Assert.Contains("エラー情報 : 0F", Run(host, "menuRFTagCmd_TagCustum_SLIXL_EnablePrivacy", "NXPDlgSetPassword", Password("PRIVACY", 1)));
+                Run(host, "menuRFTagCmd_TagCustum_SLIXL_EnablePrivacy", "NXPDlgSetPassword", Password("PRIVACY", 15));
+                Assert.DoesNotContain("E0 04 03 10 00 00 00 56", Run(host, "menuRFTagCmd_TagCustum_SLIXL_InventoryPageRead", "NXPDlgInventoryRead", page0));
+                Run(host, "menuRFTagCmd_TagCustum_SLIXL_SetPassword", "NXPDlgSetPassword", Password("PRIVACY", 15));
+                Assert.Contains("E0 04 03 10 00 00 00 56", Run(host, "menuRFTagCmd_TagCustum_SLIXL_InventoryPageRead", "NXPDlgInventoryRead", page0));
+                Address(host, null);
+            }
+        }
+
+        [Fact]
+        public void SLIX2CounterCountsFromItsPresetAndStayQuietLeavesTheInventory()
+        {
+            Dictionary<string, string> counter = Password("READ", 0);
+            counter["Count"] = "5";
+            counter["PROT"] = "0";
+            using (FormHost host = new FormHost())
+            {
+                Address(host, SLIX2);
+                Run(host, "menuRFTagCmd_TagCustum_SLIX2_CountPreset", "NXPDlgCountPreset", counter);
+                Run(host, "menuRFTagCmd_TagCustum_SLIX2_Counter_increment", "NXPDlgCountPreset", counter);
+                // the counter block as the ISO15693 reads (Counter Display) see it
+                Assert.Equal(new byte[] { 6, 0, 0, 0 }, Tag("SLIX2").Blocks[ReaderStandIn.SLIX2CounterBlock]);
+
+                Run(host, "menuRFTagCmd_TagCustum_SLIX2_StayQuietPersistent");
+                Assert.DoesNotContain("E0 04 01 08 00 00 00 57", Run(host, "menuRFTagCmd_TagCustum_SLIX2_InventoryRead", "NXPDlgInventoryRead", new Dictionary<string, string>
+                    { { "ReadData", "READ" }, { "StartBlock", "0" }, { "ReadBlockLength", "0" }, { "AFIOption", "AFIOption_OFF" }, { "MaskLength", "0" } }));
+                Address(host, null);
+            }
+            Tag("SLIX2").State = ReaderStandIn.TagState.Ready;
         }
     }
 }
