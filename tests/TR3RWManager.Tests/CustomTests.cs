@@ -162,13 +162,13 @@ namespace TR3RWManager.Tests
                     Run(host, "menuRFTagCmd_TagCustum_HFIPlus_Lock2Blocks", "TR3DlgLockInput2", new Dictionary<string, string> { { "StartBlock", "20" } }, "/* Lock2Blocks */");
                     Run(host, "menuRFTagCmd_TagCustum_HFIPlus_Write2Blocks", "TR3DlgWriteInput", blocks, "エラー情報 : 12");
 
-                    Dictionary<string, string> write = new Dictionary<string, string> { { "PSW04", "1" }, { "StartBlock", "30" }, { "Data", "PWD!" } };
+                    Dictionary<string, string> write = new Dictionary<string, string> { { "PSW01", "0" }, { "PSW02", "0" }, { "PSW03", "0" }, { "PSW04", "1" }, { "StartBlock", "30" }, { "Data", "PWD!" } };
                     Run(host, "menuRFTagCmd_TagCustum_HFIPro_WriteSingleBlockPwd", "TKYDlgWriteSingleBlockPwd", write, "エラー情報 : 0F");
                     write["PSW04"] = "0";
                     Run(host, "menuRFTagCmd_TagCustum_HFIPro_WriteSingleBlockPwd", "TKYDlgWriteSingleBlockPwd", write, "/* WriteSingleBlockPwd */");
                     Assert.Equal(new byte[] { 0x50, 0x57, 0x44, 0x21 }, tag.Blocks[30]);
 
-                    Run(host, "menuRFTagCmd_TagCustum_HFIPro_Kill", "TKYDlgPassword", new Dictionary<string, string> { { "PSW04", "1" } }, "エラー情報 : 0F");
+                    Run(host, "menuRFTagCmd_TagCustum_HFIPro_Kill", "TKYDlgPassword", new Dictionary<string, string> { { "PSW01", "0" }, { "PSW02", "0" }, { "PSW03", "0" }, { "PSW04", "1" } }, "エラー情報 : 0F");
                     Run(host, "menuRFTagCmd_TagCustum_HFIPro_Kill", "TKYDlgPassword", new Dictionary<string, string> { { "PSW04", "0" } }, "/* Kill */");
                     Run(host, "menuRFTagCmd_TelsaviaCustom_ReadBytes", "TR3DlgReadInput", new Dictionary<string, string> { { "StartBlock", "20" }, { "BlockLength", "8" } }, "エラー情報 : 00");
                 }
