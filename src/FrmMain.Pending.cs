@@ -9,7 +9,6 @@ namespace TR3RWManager
     public partial class FrmMain : Form
     {
         private void bt_DataClear_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void bt_ReadBytes_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
         private void bt_SetActionMode_Auto_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
         private void bt_SetActionMode_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
         private void bt_SetActionMode_Cmd_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
@@ -17,7 +16,6 @@ namespace TR3RWManager
         private void bt_SetActionMode_EPCInventory_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
         private void bt_SetActionMode_InvContinue_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
         private void bt_SetActionMode_RD_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void bt_WriteBytes_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
         private void cMenu_AppClose_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
         private void cMenu_DataClear_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
         private void cMenu_SetActionMode_Auto_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
@@ -92,18 +90,6 @@ namespace TR3RWManager
         private void menuNFC_Type5_ReadSingleBlock_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
         private void menuNFC_Type5_Select_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
         private void menuNFC_Type5_WriteSingleBlock_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuRFTagCmd_GetMBlockSecSt_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuRFTagCmd_GetRSSI_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuRFTagCmd_GetSystemInfo_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuRFTagCmd_Inventory_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuRFTagCmd_LockAFI_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuRFTagCmd_LockBlock_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuRFTagCmd_LockDSFID_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuRFTagCmd_ReadMultiBlock_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuRFTagCmd_ReadSingleBlock_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuRFTagCmd_ResetToReady_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuRFTagCmd_SelectTag_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuRFTagCmd_StayQuiet_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
         private void menuRFTagCmd_TagCustum_HFIPlus_Lock2Blocks_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
         private void menuRFTagCmd_TagCustum_HFIPlus_Write2Blocks_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
         private void menuRFTagCmd_TagCustum_HFIPro_Kill_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
@@ -246,7 +232,6 @@ namespace TR3RWManager
         private void menuRFTagCmd_TagCustum_SLI_LockEAS_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
         private void menuRFTagCmd_TagCustum_SLI_ResetEAS_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
         private void menuRFTagCmd_TagCustum_SLI_SetEAS_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuRFTagCmd_TagData_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
         private void menuRFTagCmd_TelsaviaCustom_Inventory2_CountOnly_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
         private void menuRFTagCmd_TelsaviaCustom_Inventory2_CountWithUID_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
         private void menuRFTagCmd_TelsaviaCustom_LockBytes_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
@@ -261,10 +246,6 @@ namespace TR3RWManager
         private void menuRFTagCmd_TelsaviaCustom_TKY_WriteAFI_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
         private void menuRFTagCmd_TelsaviaCustom_TKY_WritePassword_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
         private void menuRFTagCmd_TelsaviaCustom_WriteBytes_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuRFTagCmd_WriteAFI_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuRFTagCmd_WriteDSFID_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuRFTagCmd_WriteMultiBlock_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuRFTagCmd_WriteSingleBlock_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
         private void menuRWConf_CDTuning_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
         private void menuRWConf_ReadAFI_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
         private void menuRWConf_ReadAntLEDSW_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
@@ -368,7 +349,6 @@ namespace TR3RWManager
         private bool Anticol2() { throw new NotImplementedException(); }
         private bool Anticol3() { throw new NotImplementedException(); }
         private ushort CalcNDEFCheckSum(byte[] p0, int p1, int p2) { throw new NotImplementedException(); }
-        private bool DirectInput(byte[] p0) { throw new NotImplementedException(); }
         private bool EPC_Inventory(EPC_InventoryCmdParamInfo p0) { throw new NotImplementedException(); }
         private bool EPC_InventoryRead(EPC_InventoryReadCmdParamInfo p0) { throw new NotImplementedException(); }
         private bool FJ_FastReadMultipleBlocksUnlimited(ISO15693DirectOption directOption, byte p1, int p2, int p3, byte[] p4) { throw new NotImplementedException(); }

@@ -112,7 +112,8 @@ namespace TR3NET2008Lib
                 if (field.Name.StartsWith("ctrlDATA"))
                 {
                     FieldInfo holder = field;
-                    AddMembers(field.FieldType, () => holder.GetValue(this), v => holder.SetValue(this, v), "", 0);
+                    object shown = field.GetValue(this);
+                    AddMembers(shown != null ? shown.GetType() : field.FieldType, () => holder.GetValue(this), v => holder.SetValue(this, v), "", 0);
                 }
             }
         }
@@ -122,12 +123,19 @@ namespace TR3NET2008Lib
         {
             m_Error = null;
             foreach (Action store in m_Store) store();
+            if (m_Error == null) m_Error = Check();
             if (m_Error != null)
             {
                 MessageBox.Show(this, m_Error, Text);
                 return;
             }
             DialogResult = DialogResult.OK;
+        }
+
+        /// <summary>The dialog's own check of the values written back: null, or what is wrong.</summary>
+        protected virtual string Check()
+        {
+            return null;
         }
 
         private void AddMembers(Type type, Func<object> get, Action<object> set, string prefix, int depth)

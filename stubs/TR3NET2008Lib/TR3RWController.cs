@@ -75,6 +75,12 @@ namespace TR3NET2008Lib
             {
                 return TR3_CommandResult.zzz_cmd_exception;
             }
+            return Answered(answer);
+        }
+
+        /// <summary>Raises TR3Event for each frame of the reader's answer and returns its result.</summary>
+        private TR3_CommandResult Answered(ReaderStandIn.Answer answer)
+        {
             foreach (ReaderStandIn.Reply reply in answer.Replies)
             {
                 byte[] frame = Frame(ACK, reply.Detail, reply.Data);
@@ -116,7 +122,7 @@ namespace TR3NET2008Lib
         }
 
         /// <summary>The command byte of a frame: a checksum of the command's name.</summary>
-        private static byte CommandCode(string command)
+        internal static byte CommandCode(string command)
         {
             byte code = 0x40;
             foreach (char c in command) code = (byte)(code * 31 + c);

@@ -836,6 +836,12 @@ namespace TR3NET2008Lib
         public byte[] UserData;
     }
 
+    /// <summary>Shows what was read from a tag: ctrlDATA is the TagDataInfo, NXP_TagDataInfo, FJTagDataInfo or STTagDataInfo(2) of its chip.</summary>
+    public class TR3DlgTagData : DataDialog
+    {
+        public object ctrlDATA;
+    }
+
     public class TagList
     {
         public string name;
@@ -845,6 +851,17 @@ namespace TR3NET2008Lib
     public class TR3DlgDirectInput : DataDialog
     {
         public DirectInputInfo ctrlDATA;
+
+        /// <summary>The command must be hex digits, two per byte; blanks between them are allowed.</summary>
+        protected override string Check()
+        {
+            string hex = (ctrlDATA.Data ?? "").Replace(" ", "");
+            if (hex.Length == 0 || hex.Length % 2 != 0 || !System.Text.RegularExpressions.Regex.IsMatch(hex, "^[0-9A-Fa-f]+$"))
+            {
+                return "Data: HEX文字列を入力してください。";
+            }
+            return null;
+        }
     }
 
     public class TR3DlgISO15693ThroughCmd : DataDialog
@@ -858,6 +875,9 @@ namespace TR3NET2008Lib
         public enum dlgtype
         {
             ExLockBlock,
+            LockAFI,
+            LockBlock,
+            LockDSFID,
         }
         public LockInputInfo ctrlDATA;
         public TR3DlgLockInput2(TR3DlgLockInput2.dlgtype p0) : base(p0) { }

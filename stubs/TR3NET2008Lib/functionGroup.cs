@@ -144,7 +144,7 @@ namespace TR3NET2008Lib
             return info;
         }
 
-        /// <summary>An ISO15693 Get System Information answer: flags, UID (8), then DSFID, AFI, memory size, IC reference as the flags say.</summary>
+        /// <summary>An ISO15693 Get System Information answer: flags, UID (8), then DSFID, AFI, memory size (block count and size less one, as sent), IC reference as the flags say.</summary>
         public static CmdGetSystemInfo ToCmdGetSystemInfo(byte[] data)
         {
             CmdGetSystemInfo2 info = ToCmdGetSystemInfo2(data);
@@ -163,14 +163,14 @@ namespace TR3NET2008Lib
             if ((info.InformationFlag & 0x02) != 0) info.AFI = data[pos++];
             if ((info.InformationFlag & 0x04) != 0)
             {
-                info.BlockCount = data[pos++] + 1;
-                info.BlockSize = (data[pos++] & 0x1F) + 1;
+                info.BlockCount = data[pos++];
+                info.BlockSize = data[pos++] & 0x1F;
             }
             if ((info.InformationFlag & 0x08) != 0) info.ICBaseInfo = data[pos++];
             return info;
         }
 
-        /// <summary>An extended Get System Information answer: the memory size has a two-byte block count.</summary>
+        /// <summary>An extended Get System Information answer: a two-byte block count, flag 0x10 (two-byte block numbers) without data, then the command list (0x20) and the CSI list (0x40).</summary>
         public static CmdGetSystemInfo3 ToCmdGetSystemInfo3(byte[] data)
         {
             CmdGetSystemInfo3 info = new CmdGetSystemInfo3();
@@ -183,13 +183,13 @@ namespace TR3NET2008Lib
             if ((info.InformationFlag & 0x02) != 0) info.AFI = data[pos++];
             if ((info.InformationFlag & 0x04) != 0)
             {
-                info.BlockCount = data[pos] + (data[pos + 1] << 8) + 1;
-                info.BlockSize = (data[pos + 2] & 0x1F) + 1;
+                info.BlockCount = data[pos] + (data[pos + 1] << 8);
+                info.BlockSize = data[pos + 2] & 0x1F;
                 pos += 3;
             }
             if ((info.InformationFlag & 0x08) != 0) info.ICBaseInfo = data[pos++];
-            if ((info.InformationFlag & 0x10) != 0) { info.CommandInfo = new byte[4]; Array.Copy(data, pos, info.CommandInfo, 0, 4); pos += 4; }
-            if ((info.InformationFlag & 0x20) != 0) { info.CsiInfo = new byte[data.Length - pos]; Array.Copy(data, pos, info.CsiInfo, 0, info.CsiInfo.Length); }
+            if ((info.InformationFlag & 0x20) != 0) { info.CommandInfo = new byte[4]; Array.Copy(data, pos, info.CommandInfo, 0, 4); pos += 4; }
+            if ((info.InformationFlag & 0x40) != 0) { info.CsiInfo = new byte[data.Length - pos]; Array.Copy(data, pos, info.CsiInfo, 0, info.CsiInfo.Length); }
             return info;
         }
 
