@@ -20,7 +20,14 @@ namespace TR3NET2008Lib
                 Tag tag;
                 byte[] response = Transceive(IsoJoin(new byte[] { DirectFlags((ISO15693DirectOption)a[2], false) }, (byte[])a[3]), out tag);
                 if (response == null) return TagFailed(NoTag);
-                return Ok(TR3_SendCommand.I_P2IS1693ThroughCommand, response, tag.UID);
+                Answer answer = Ok(TR3_SendCommand.I_P2IS1693ThroughCommand, response, tag.UID);
+                if ((ISO15693DirectType)a[0] == ISO15693DirectType.Manual && response.Length > 0)
+                {
+                    // in this type the response takes the place of the detail byte onwards
+                    answer.Replies[0].Detail = response[0];
+                    answer.Replies[0].Data = IsoTail(response, 1);
+                }
+                return answer;
             });
             Add("FastReadMultipleBlocks", a => Direct(TR3_SendCommand.RFC15693_READ_MULTIPLE_BLOCKS, a[0], (byte[])a[4], 0x2D, (byte)a[1], (byte)a[2]));
             Add("ExtendedReadSingleBlock", a => Direct(TR3_SendCommand.I_ExtendedReadSingleBlock, a[0], (byte[])a[3], 0x30, Block(a[1])));
@@ -74,7 +81,7 @@ namespace TR3NET2008Lib
             lock (this)
             {
                 int n = frame.Length;
-                if (n < 9 || frame[0] != 0x02 || frame[n - 1] != 0x0D || frame[n - 3] != 0x03 || frame[3] != n - 7) return Refuse(ReaderError, FrameError);
+                if (n < 8 || frame[0] != 0x02 || frame[n - 1] != 0x0D || frame[n - 3] != 0x03 || frame[3] != n - 7) return Refuse(ReaderError, FrameError);
                 byte sum = 0;
                 for (int i = 0; i < n - 2; i++) sum += frame[i];
                 if (sum != frame[n - 2]) return Refuse(ReaderError, FrameError);
