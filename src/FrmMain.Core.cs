@@ -70,7 +70,7 @@ namespace TR3RWManager
             {
                 try
                 {
-                    File.AppendAllText(Path.Combine(m_xmlTR3RWManager.Application.LogFolder, "TR3RWManager_" + DateTime.Now.ToString("yyyyMMdd") + ".log"), inputString + "\r\n");
+                    File.AppendAllText(Path.Combine(m_xmlTR3RWManager.Application.LogFolder, "TR3RWManager_" + DateTime.Now.ToString("yyyyMMdd") + ".log"), inputString.Replace("\n", "\r\n") + "\r\n");
                 }
                 catch (Exception ex) when (ex is IOException || ex is UnauthorizedAccessException || ex is ArgumentException)
                 {
@@ -78,8 +78,6 @@ namespace TR3RWManager
                 }
             }
             txt_Log.AppendText(inputString + "\n");
-            txt_Log.SelectionStart = txt_Log.TextLength;
-            txt_Log.ScrollToCaret();
         }
 
         /// <summary> 同じUID(とアンテナ番号)の行はデータ数を数え上げ、ユーザデータを更新する </summary>
@@ -125,17 +123,22 @@ namespace TR3RWManager
                 {
                     BeginInvoke(new Action(() =>
                     {
+                        // consecutive log lines are shown with one append
+                        List<string> lines = new List<string>();
                         foreach (object item in items)
                         {
                             if (item is GridRow)
                             {
+                                if (lines.Count > 0) AddLogDel(string.Join("\n", lines));
+                                lines.Clear();
                                 AddGridDel(((GridRow)item).Row);
                             }
                             else
                             {
-                                AddLogDel((string)item);
+                                lines.Add((string)item);
                             }
                         }
+                        if (lines.Count > 0) AddLogDel(string.Join("\n", lines));
                     }));
                 }
                 catch (InvalidOperationException)

@@ -8,8 +8,6 @@ namespace TR3RWManager
 {
     public partial class FrmMain : Form
     {
-        private void bt_ReadBytes_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void bt_WriteBytes_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
         private void menuEEPROMConf_DetailConf_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
         private void menuEEPROMConf_EEPROMByteRead_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
         private void menuEEPROMConf_EEPROMByteWrite_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
@@ -49,23 +47,6 @@ namespace TR3RWManager
         private void menuNFC_Type5_ReadSingleBlock_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
         private void menuNFC_Type5_Select_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
         private void menuNFC_Type5_WriteSingleBlock_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuRFTagCmd_GetMBlockSecSt_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuRFTagCmd_GetRSSI_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuRFTagCmd_GetSystemInfo_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuRFTagCmd_Inventory_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuRFTagCmd_LockAFI_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuRFTagCmd_LockBlock_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuRFTagCmd_LockDSFID_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuRFTagCmd_ReadMultiBlock_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuRFTagCmd_ReadSingleBlock_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuRFTagCmd_ResetToReady_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuRFTagCmd_SelectTag_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuRFTagCmd_StayQuiet_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuRFTagCmd_TagData_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuRFTagCmd_WriteAFI_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuRFTagCmd_WriteDSFID_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuRFTagCmd_WriteMultiBlock_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuRFTagCmd_WriteSingleBlock_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
         private void menuRWCtrl_CtrlBuzzer_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
         private void menuRWCtrl_CtrlLEDBuzzer_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
         private void menuRWCtrl_CtrlLED_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
@@ -141,7 +122,6 @@ namespace TR3RWManager
         private bool Anticol2() { throw new NotImplementedException(); }
         private bool Anticol3() { throw new NotImplementedException(); }
         private ushort CalcNDEFCheckSum(byte[] p0, int p1, int p2) { throw new NotImplementedException(); }
-        private bool DirectInput(byte[] p0) { throw new NotImplementedException(); }
         private bool MifareAuthentication(MF_AuthKey p0, byte p1) { throw new NotImplementedException(); }
         private bool MifareInitKey(MF_InitKey p0) { throw new NotImplementedException(); }
         private bool MifareRead(byte p0) { throw new NotImplementedException(); }

@@ -57,7 +57,7 @@ namespace TR3NET2008Lib
         public string InformationText
         {
             get { return m_Information.Text; }
-            set { m_Information.Text = value; Application.DoEvents(); }
+            set { m_Information.Text = value; }
         }
 
         public bool VisibleCancel
@@ -112,7 +112,8 @@ namespace TR3NET2008Lib
                 if (field.Name.StartsWith("ctrlDATA"))
                 {
                     FieldInfo holder = field;
-                    AddMembers(field.FieldType, () => holder.GetValue(this), v => holder.SetValue(this, v), "", 0);
+                    object shown = field.GetValue(this);
+                    AddMembers(shown != null ? shown.GetType() : field.FieldType, () => holder.GetValue(this), v => holder.SetValue(this, v), "", 0);
                 }
             }
         }

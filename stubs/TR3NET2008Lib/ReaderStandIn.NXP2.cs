@@ -55,7 +55,8 @@ namespace TR3NET2008Lib
             // Other blocks and tags are written as the ISO15693 area does.
             Func<object[], Answer> writeBlock;
             m_Commands.TryGetValue("WriteSingleBlock", out writeBlock);
-            Add("WriteSingleBlock", a =>
+            // this area takes the command over, handing every other write to the area before it
+            m_Commands["WriteSingleBlock"] = a =>
             {
                 ISO15693WriteOption option = (ISO15693WriteOption)a[2];
                 Tag tag = FindISO15693(option.UIDOption == RFID_UIDOption.On ? (byte[])a[3] : null, option.SelectTag != RFID_SelectTag.Off);
@@ -79,7 +80,7 @@ namespace TR3NET2008Lib
                     Array.Copy(data, counter, Math.Min(4, data.Length));
                 }
                 return Ok(TR3_SendCommand.RFC15693_WRITE_SINGLE_BLOCK, new byte[0], tag.UID);
-            });
+            };
         }
     }
 }

@@ -89,12 +89,6 @@ namespace TR3NET2008Lib
                 CDMarginHigh = (ushort)(CDMarginLow + 0x20 * Tags.Count);
                 return Ok(TR3_SendCommand.RFC_CD_MARGIN_RANGE, new byte[] { (byte)CDMarginLow, (byte)(CDMarginLow >> 8), (byte)CDMarginHigh, (byte)(CDMarginHigh >> 8) });
             });
-            Add("GetRSSI", a =>
-            {
-                // the strongest tag in the field: weaker at a lower output level, nothing without a tag
-                byte rssi = Tags.Count == 0 ? (byte)0 : (byte)(0xF0 - 0x30 * RFLevel);
-                return Ok(TR3_SendCommand.RFC_RSSI, new byte[] { 0x00, 0x00, rssi });
-            });
         }
 
         /// <summary>A one-byte setting: Get&lt;name&gt; answers it, Set&lt;name&gt; keeps a value up to max and answers it.</summary>

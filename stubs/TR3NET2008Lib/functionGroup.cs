@@ -186,7 +186,7 @@ namespace TR3NET2008Lib
             return info;
         }
 
-        /// <summary>An extended Get System Information answer: the memory size has a two-byte block count (less one, as sent).</summary>
+        /// <summary>An extended Get System Information answer: a two-byte block count, flag 0x10 (two-byte block numbers) without data, then the command list (0x20) and the CSI list (0x40).</summary>
         public static CmdGetSystemInfo3 ToCmdGetSystemInfo3(byte[] data)
         {
             CmdGetSystemInfo3 info = new CmdGetSystemInfo3();
@@ -204,8 +204,8 @@ namespace TR3NET2008Lib
                 pos += 3;
             }
             if ((info.InformationFlag & 0x08) != 0) info.ICBaseInfo = data[pos++];
-            if ((info.InformationFlag & 0x10) != 0) { info.CommandInfo = new byte[4]; Array.Copy(data, pos, info.CommandInfo, 0, 4); pos += 4; }
-            if ((info.InformationFlag & 0x20) != 0) { info.CsiInfo = new byte[data.Length - pos]; Array.Copy(data, pos, info.CsiInfo, 0, info.CsiInfo.Length); }
+            if ((info.InformationFlag & 0x20) != 0) { info.CommandInfo = new byte[4]; Array.Copy(data, pos, info.CommandInfo, 0, 4); pos += 4; }
+            if ((info.InformationFlag & 0x40) != 0) { info.CsiInfo = new byte[data.Length - pos]; Array.Copy(data, pos, info.CsiInfo, 0, info.CsiInfo.Length); }
             return info;
         }
 
