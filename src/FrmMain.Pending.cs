@@ -313,30 +313,6 @@ namespace TR3RWManager
         private void menuRWCtrl_SetSB01Params_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
         private void menuRWCtrl_WriteAntNo_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
         private void menuRWCtrl_WriteCurUID_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuTypeAFelica_ActivateIdle_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuTypeAFelica_Anticol1_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuTypeAFelica_Anticol2_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuTypeAFelica_Anticol3_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuTypeAFelica_CompatibilityWrite_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuTypeAFelica_FelicaLiteS_ExtAuth_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuTypeAFelica_FelicaLiteS_IntAuthMAC_A_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuTypeAFelica_FelicaLiteS_IntAuthMAC_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuTypeAFelica_FelicaLiteS_MacRead_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuTypeAFelica_FelicaLiteS_MacWrite_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuTypeAFelica_FelicaLiteS_MutAuth_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuTypeAFelica_FelicaThroughCmd_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuTypeAFelica_HLTA_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuTypeAFelica_MifareClassic_AuthRead_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuTypeAFelica_MifareClassic_AuthValue_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuTypeAFelica_MifareClassic_AuthWriteValue_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuTypeAFelica_MifareClassic_AuthWrite_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuTypeAFelica_MifareClassic_MifareAuthentication2_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuTypeAFelica_MifareClassic_MifareAuthentication_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuTypeAFelica_MifareClassic_MifareInitKey_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuTypeAFelica_MifareClassic_MifareRead_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuTypeAFelica_MifareClassic_MifareSetKey_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuTypeAFelica_MifareClassic_MifareValue_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuTypeAFelica_MifareClassic_MifareWrite_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
         private void menuTypeAFelica_NFCTagRead_Type2_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
         private void menuTypeAFelica_NFCTagRead_Type3_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
         private void menuTypeAFelica_NFCTagWrite_Type2_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
@@ -345,44 +321,12 @@ namespace TR3RWManager
         private void menuTypeAFelica_NFCType2Tag_SetSmartPoster_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
         private void menuTypeAFelica_NFCType3Tag_GetSmartPoster_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
         private void menuTypeAFelica_NFCType3Tag_SetSmartPoster_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuTypeAFelica_REQA_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuTypeAFelica_REQC_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuTypeAFelica_ReadNFCT2_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuTypeAFelica_ReadWithoutEncryption_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuTypeAFelica_Select1_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuTypeAFelica_Select2_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuTypeAFelica_Select3_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuTypeAFelica_TagDataFelica_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuTypeAFelica_TagDataTypeA_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuTypeAFelica_TypeAThroughCmd_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuTypeAFelica_WUPA_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuTypeAFelica_WriteNFCT2_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuTypeAFelica_WriteWithoutEncryption_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuTypeB_ATTRIB_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuTypeB_HLTB_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuTypeB_REQB_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuTypeB_TypeBThroughCmd_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuTypeB_WUPB_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private bool ActivateIdle() { throw new NotImplementedException(); }
-        private bool Anticol1() { throw new NotImplementedException(); }
-        private bool Anticol2() { throw new NotImplementedException(); }
-        private bool Anticol3() { throw new NotImplementedException(); }
         private ushort CalcNDEFCheckSum(byte[] p0, int p1, int p2) { throw new NotImplementedException(); }
         private bool DirectInput(byte[] p0) { throw new NotImplementedException(); }
         private bool EPC_Inventory(EPC_InventoryCmdParamInfo p0) { throw new NotImplementedException(); }
         private bool EPC_InventoryRead(EPC_InventoryReadCmdParamInfo p0) { throw new NotImplementedException(); }
         private bool FJ_FastReadMultipleBlocksUnlimited(ISO15693DirectOption directOption, byte p1, int p2, int p3, byte[] p4) { throw new NotImplementedException(); }
         private bool FJ_FastWriteMultipleBlocks(ISO15693DirectOption option, byte p1, byte p2, int p3, byte[] p4, byte[] p5) { throw new NotImplementedException(); }
-        private bool MifareAuthentication(MF_AuthKey p0, byte p1) { throw new NotImplementedException(); }
-        private bool MifareInitKey(MF_InitKey p0) { throw new NotImplementedException(); }
-        private bool MifareRead(byte p0) { throw new NotImplementedException(); }
-        private bool ReadNFCT2(byte p0) { throw new NotImplementedException(); }
-        private bool REQA() { throw new NotImplementedException(); }
-        private bool REQB(byte p0) { throw new NotImplementedException(); }
-        private bool REQC(ushort reqParam, byte p1, int p2) { throw new NotImplementedException(); }
-        private bool Select1(byte[] p0) { throw new NotImplementedException(); }
-        private bool Select2(byte[] p0) { throw new NotImplementedException(); }
-        private bool Select3(byte[] p0) { throw new NotImplementedException(); }
         private bool ST_CheckEHEn(ISO15693DirectOption option, byte[] p1) { throw new NotImplementedException(); }
         private bool ST_FastInitiate(ISO15693DirectOption op) { throw new NotImplementedException(); }
         private bool ST_FastInventoryInitiated(ISO15693DirectOption op, byte p1) { throw new NotImplementedException(); }
@@ -405,6 +349,5 @@ namespace TR3RWManager
         private bool ST_WriteEHCfg(ISO15693DirectOption option, byte tmp9, byte[] p2) { throw new NotImplementedException(); }
         private bool ST_WriteSectorPassword(ISO15693DirectOption option, byte p1, byte[] tmp8, byte[] p3) { throw new NotImplementedException(); }
         private bool ST_WriteSingleBlock(ISO15693DirectOption op, byte[] adr, byte[] p2, byte[] p3) { throw new NotImplementedException(); }
-        private bool TypeAThroughCmd(TypeAThroughCmdType p0, int p1, byte[] bytCommand, int p3) { throw new NotImplementedException(); }
     }
 }

@@ -85,7 +85,7 @@ namespace TR3NET2008Lib
                 e.DataBainary = reply.Data;
                 e.DataString = reply.Text ?? functionGroup.ByteArrayToSJISString(reply.Data, 0, reply.Data.Length);
                 e.UIDBainary = reply.UID;
-                e.UIDString = reply.UID == null ? "" : functionGroup.ConstructUID(reply.UID, true);
+                e.UIDString = reply.UID == null ? "" : reply.Command == TR3_SendCommand.G_Sense ? functionGroup.ConstructUIDTypeA(reply.UID, false) : functionGroup.ConstructUID(reply.UID, true);
                 TR3Event?.Invoke(this, e);
             }
             if (answer.Result != TR3_CommandResult.ss_success)

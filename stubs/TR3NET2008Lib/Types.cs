@@ -913,6 +913,7 @@ namespace TR3NET2008Lib
         public enum dlgtype
         {
             REQB,
+            WUPB,
         }
         public REQBInfo ctrlDATA;
         public TR3DlgREQB(TR3DlgREQB.dlgtype p0) : base(p0) { }
