@@ -81,17 +81,6 @@ namespace TR3RWManager
         private void menuGateOnly_WriteGateActionMode_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
         private void menuHelp_AppConf_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
         private void menuHelp_VersionInfo_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuNFC_Type5_ExLockSingleBlock_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuNFC_Type5_ExReadMultipleBlock_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuNFC_Type5_ExReadSingleBlock_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuNFC_Type5_ExWriteSingleBlock_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuNFC_Type5_LockSingleBlock_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuNFC_Type5_NDEFFwrite_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuNFC_Type5_Polling_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuNFC_Type5_ReadMultipleBlock_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuNFC_Type5_ReadSingleBlock_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuNFC_Type5_Select_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuNFC_Type5_WriteSingleBlock_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
         private void menuRFTagCmd_GetMBlockSecSt_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
         private void menuRFTagCmd_GetRSSI_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
         private void menuRFTagCmd_GetSystemInfo_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
@@ -313,15 +302,6 @@ namespace TR3RWManager
         private void menuRWCtrl_SetSB01Params_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
         private void menuRWCtrl_WriteAntNo_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
         private void menuRWCtrl_WriteCurUID_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuTypeAFelica_NFCTagRead_Type2_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuTypeAFelica_NFCTagRead_Type3_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuTypeAFelica_NFCTagWrite_Type2_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuTypeAFelica_NFCTagWrite_Type3_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuTypeAFelica_NFCType2Tag_GetSmartPoster_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuTypeAFelica_NFCType2Tag_SetSmartPoster_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuTypeAFelica_NFCType3Tag_GetSmartPoster_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuTypeAFelica_NFCType3Tag_SetSmartPoster_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private ushort CalcNDEFCheckSum(byte[] p0, int p1, int p2) { throw new NotImplementedException(); }
         private bool DirectInput(byte[] p0) { throw new NotImplementedException(); }
         private bool EPC_Inventory(EPC_InventoryCmdParamInfo p0) { throw new NotImplementedException(); }
         private bool EPC_InventoryRead(EPC_InventoryReadCmdParamInfo p0) { throw new NotImplementedException(); }

@@ -1,0 +1,72 @@
+using System.Collections.Generic;
+using TR3NET2008Lib;
+using Xunit;
+
+namespace TR3RWManager.Tests
+{
+    public class NFCTests
+    {
+        private static Dictionary<string, string> Entries(params string[] pairs)
+        {
+            Dictionary<string, string> entries = new Dictionary<string, string>();
+            for (int i = 0; i < pairs.Length; i += 2) entries[pairs[i]] = pairs[i + 1];
+            return entries;
+        }
+
+        [Fact]
+        public void SmartPosterWrittenToType5TagReadsBackAndTooLongIsRefused()
+        {
+            ReaderStandIn.Tag tag = ReaderStandIn.Current.FindISO15693(null, false);
+            byte[][] saved = new byte[tag.Blocks.Length][];
+            for (int i = 0; i < saved.Length; i++) saved[i] = (byte[])tag.Blocks[i].Clone();
+            try
+            {
+                using (FormHost host = new FormHost())
+                {
+                    // the settings send the select flag: SELECT picks the tag by the UID of the settings
+                    xmlTR3RWManager settings = host.Field<xmlTR3RWManager>("m_xmlTR3RWManager");
+                    settings.Application.UID = "E004011067452301";
+                    host.Click("menuNFC_Type5_Select");
+                    settings.Application.UID = "";
+                    host.Answer("NDEFDlgSPWriteV", Entries("txt_URL", "example.com/p5", "txt_TextData", "Type5 poster"));
+                    host.Click("menuNFC_Type5_NDEFFwrite");
+                    Assert.True(host.WaitFor(() => host.Log.Contains("テキスト : Type5 poster")), host.Log);
+                    Assert.Contains("example.com/p5", host.Log);
+                    // the CC the dialog built, then the NDEF message TLV
+                    Assert.Equal(0xE1, tag.Blocks[0][0]);
+                    Assert.Equal(0x03, tag.Blocks[1][0]);
+
+                    int writes = host.Log.Split(new[] { "WRITE_SINGLE_BLOCK" }, System.StringSplitOptions.None).Length;
+                    host.Answer("NDEFDlgSPWriteV", Entries("txt_URL", "example.com/" + new string('a', 120)));
+                    host.Click("menuNFC_Type5_NDEFFwrite");
+                    Assert.True(host.WaitFor(() => host.Messages.Exists(m => m.Contains("超えています"))), string.Join("\n", host.Messages));
+                    Assert.Equal(writes, host.Log.Split(new[] { "WRITE_SINGLE_BLOCK" }, System.StringSplitOptions.None).Length);
+                }
+            }
+            finally
+            {
+                for (int i = 0; i < saved.Length; i++) tag.Blocks[i] = saved[i];
+                tag.State = ReaderStandIn.TagState.Ready;
+            }
+        }
+
+        [Fact]
+        public void SmartPosterWrittenToType2AndType3TagsReadsBack()
+        {
+            using (FormHost host = new FormHost())
+            {
+                host.Answer("NDEFDlgSPWrite", Entries("cmb_TargetTag", "NTAG203", "txt_URL", "example.com/t2", "txt_TextData", "Type2 poster"));
+                host.Click("menuTypeAFelica_NFCType2Tag_SetSmartPoster");
+                host.Click("menuTypeAFelica_NFCType2Tag_GetSmartPoster");
+                Assert.True(host.WaitFor(() => host.Log.Contains("テキスト : Type2 poster")), host.Log);
+                Assert.Contains("example.com/t2", host.Log);
+
+                host.Answer("NDEFDlgSPWrite", Entries("txt_URL", "example.com/t3", "txt_TextData", "Type3 poster"));
+                host.Click("menuTypeAFelica_NFCType3Tag_SetSmartPoster");
+                host.Click("menuTypeAFelica_NFCType3Tag_GetSmartPoster");
+                Assert.True(host.WaitFor(() => host.Log.Contains("テキスト : Type3 poster")), host.Log);
+                Assert.Contains("example.com/t3", host.Log);
+            }
+        }
+    }
+}
