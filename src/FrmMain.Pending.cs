@@ -34,11 +34,6 @@ namespace TR3RWManager
         private void menuConnConf_UpdateConnSpd_19200_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
         private void menuConnConf_UpdateConnSpd_38400_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
         private void menuConnConf_UpdateConnSpd_9600_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuEEPROMConf_DetailConf_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuEEPROMConf_EEPROMByteRead_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuEEPROMConf_EEPROMByteWrite_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuEEPROMConf_EEPROMSave_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuEEPROMConf_SimpleConf_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
         private void menuEPC_Access_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
         private void menuEPC_BlockWrite_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
         private void menuEPC_ChangeConfigWord_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
@@ -56,29 +51,6 @@ namespace TR3RWManager
         private void menuFile_AppClose_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
         private void menuFile_CSVImportUII_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
         private void menuFile_CSVImport_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuGateOnly_CancelAntMatching_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuGateOnly_EEPROMConf_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuGateOnly_GateReadCount_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuGateOnly_GateWriteCount_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuGateOnly_GetACPROMVersion_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuGateOnly_GetAntMatchingStatus_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuGateOnly_GetBuzzerLampLEDReray_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuGateOnly_GetDIPSWStatus_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuGateOnly_GetG003ROMVersion_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuGateOnly_GetGateAntCount_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuGateOnly_GetGateSubIOROMVersion_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuGateOnly_GetInfraredStatus_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuGateOnly_GetVoiceVolume_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuGateOnly_GetXSensorStatus_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuGateOnly_LampTemporaryControl_Disable_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuGateOnly_LampTemporaryControl_Enable_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuGateOnly_ReadGateActionMode_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuGateOnly_ResetSendTimr_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuGateOnly_SetBuzzerLampLEDReray_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuGateOnly_SetSoundLamp_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuGateOnly_SetVoiceVolume_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuGateOnly_StartAntMatching_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuGateOnly_WriteGateActionMode_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
         private void menuHelp_AppConf_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
         private void menuHelp_VersionInfo_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
         private void menuNFC_Type5_ExLockSingleBlock_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
@@ -293,26 +265,6 @@ namespace TR3RWManager
         private void menuRWConf_WriteRWAFI_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
         private void menuRWConf_WriteRWActionMode_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
         private void menuRWConf_WriteS6700CompMode_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuRWCtrl_CtrlBuzzer_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuRWCtrl_CtrlLEDBuzzer_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuRWCtrl_CtrlLED_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuRWCtrl_CtrlRFCarrier_OFFON_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuRWCtrl_CtrlRFCarrier_OFF_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuRWCtrl_CtrlRFCarrier_ON_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuRWCtrl_CtrlRFPower_Down_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuRWCtrl_InitEEPROM_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuRWCtrl_ReStart_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuRWCtrl_ReadAntNo_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuRWCtrl_ReadCurUID_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuRWCtrl_ReadErrInfo_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuRWCtrl_ReadRFPower_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuRWCtrl_ReadROMVersion_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuRWCtrl_ReadRWInfo_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuRWCtrl_ReadRWSaveUIDCnt_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuRWCtrl_ReadRWSaveUIDDat_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuRWCtrl_SetSB01Params_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuRWCtrl_WriteAntNo_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
-        private void menuRWCtrl_WriteCurUID_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
         private void menuTypeAFelica_ActivateIdle_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
         private void menuTypeAFelica_Anticol1_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }
         private void menuTypeAFelica_Anticol2_Click(object sender, System.EventArgs e) { throw new NotImplementedException(); }

@@ -122,12 +122,19 @@ namespace TR3NET2008Lib
         {
             m_Error = null;
             foreach (Action store in m_Store) store();
+            if (m_Error == null) m_Error = CheckEntries();
             if (m_Error != null)
             {
                 MessageBox.Show(this, m_Error, Text);
                 return;
             }
             DialogResult = DialogResult.OK;
+        }
+
+        /// <summary>The dialog's own check of the entries once stored: what is wrong, or null.</summary>
+        protected virtual string CheckEntries()
+        {
+            return null;
         }
 
         private void AddMembers(Type type, Func<object> get, Action<object> set, string prefix, int depth)

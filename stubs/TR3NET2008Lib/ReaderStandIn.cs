@@ -148,13 +148,14 @@ namespace TR3NET2008Lib
             lock (this)
             {
                 Func<object[], Answer> handler;
-                if (!m_Commands.TryGetValue(command, out handler))
-                {
-                    return Refuse(ReaderError, 0x01);
-                }
-                return handler(args);
+                Answer answer = m_Commands.TryGetValue(command, out handler) ? handler(args) : Refuse(ReaderError, 0x01);
+                Executed(answer);
+                return answer;
             }
         }
+
+        /// <summary>What the reader keeps of each answer it gave (the reader control area: error, stored UIDs).</summary>
+        partial void Executed(Answer answer);
 
         /// <summary>
         /// The ISO15693 tag a command is for: the tag with that UID when one is given, else the

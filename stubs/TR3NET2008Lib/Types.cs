@@ -928,9 +928,21 @@ namespace TR3NET2008Lib
         public enum dlgtype
         {
             ST25DV04K_WriteCfg,
+            EEPROMSimpleConf,
+            EEPROMDetailConf,
+            EEPROMByteRead,
+            EEPROMByteWrite,
+            GateEEPROMConf,
         }
         public SetByteInfo ctrlDATA;
-        public TR3DlgSetByte(TR3DlgSetByte.dlgtype p0) : base(p0) { }
+        private readonly dlgtype m_Type;
+        public TR3DlgSetByte(TR3DlgSetByte.dlgtype p0) : base(p0) { m_Type = p0; }
+
+        /// <summary>The reader's EEPROM addresses go from 0x00 to 0x7F.</summary>
+        protected override string CheckEntries()
+        {
+            return m_Type != dlgtype.ST25DV04K_WriteCfg && ctrlDATA.AddressNo > 0x7F ? "AddressNo: 0 - 127 (0x00 - 0x7F)" : null;
+        }
     }
 
     public class TR3DlgSimpleWrite : DataDialog
@@ -1019,6 +1031,10 @@ namespace TR3NET2008Lib
             FastInventoryInitiated_AFI,
             InventoryInitiated_AFI,
             WRITE,
+            AntennaNo,
+            RWSaveUIDNo,
+            VoiceVolume,
+            AntMatching,
         }
         public WriteOneByteInfo ctrlDATA;
         public TR3DlgWriteOneByte(TR3DlgWriteOneByte.dlgtype p0) : base(p0) { }
