@@ -258,8 +258,11 @@ namespace TR3RWManager
             return CommandEnd(res);
         }
 
-        /// <summary> コマンド結果のログ出力と応答待ち(FrmMain.4.csの各コマンドと同じ扱い) </summary>
-        private bool CommandEnd(TR3_CommandResult res)
+        /// <summary>
+        /// コマンド結果のログ出力と応答待ち(FrmMain.4.csの各コマンドと同じ扱い)。応答が待ちを解かない
+        /// コマンドはwaitReplyをfalseにして送信の結果だけを返す。
+        /// </summary>
+        private bool CommandEnd(TR3_CommandResult res, bool waitReply = true)
         {
             if (res != TR3_CommandResult.ss_success)
             {
@@ -277,7 +280,7 @@ namespace TR3RWManager
                 }
                 return false;
             }
-            if (!m_chkWaiter.Wait((UInt16)(m_TR3Ctrl.CmdTimeout + 100)))
+            if (waitReply && !m_chkWaiter.Wait((UInt16)(m_TR3Ctrl.CmdTimeout + 100)))
             {
                 EnqueueLog(LogType.recv, "規定時間内にすべての応答を受信できませんでした。");
                 return false;

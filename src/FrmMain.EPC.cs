@@ -171,98 +171,98 @@ namespace TR3RWManager
 		{
 			EnqueueLog(LogType.cmmt, "/* EPC自動読取モードパラメータの読み取り */");
 			m_chkWaiter.ExitTimer = false;
-			return EndCustomCommand(m_TR3Ctrl.EPC_GetAutoReadParam(), true);
+			return CommandEnd(m_TR3Ctrl.EPC_GetAutoReadParam(), true);
 		}
 
 		private bool EPC_SetAutoReadParam(EPC_InventoryReadCmdParamInfo param)
 		{
 			EnqueueLog(LogType.cmmt, "/* EPC自動読取モードパラメータの書き込み */");
 			m_chkWaiter.ExitTimer = false;
-			return EndCustomCommand(m_TR3Ctrl.EPC_SetAutoReadParam(param), false);
+			return CommandEnd(m_TR3Ctrl.EPC_SetAutoReadParam(param), false);
 		}
 
 		private bool EPC_GetSelectCmdParam()
 		{
 			EnqueueLog(LogType.cmmt, "/* EPC Selectコマンドパラメータの読み取り */");
 			m_chkWaiter.ExitTimer = false;
-			return EndCustomCommand(m_TR3Ctrl.EPC_GetSelectCmdParam(), true);
+			return CommandEnd(m_TR3Ctrl.EPC_GetSelectCmdParam(), true);
 		}
 
 		private bool EPC_SetSelectCmdParam(EPC_SelectCmdParamInfo param)
 		{
 			EnqueueLog(LogType.cmmt, "/* EPC Selectコマンドパラメータの書き込み */");
 			m_chkWaiter.ExitTimer = false;
-			return EndCustomCommand(m_TR3Ctrl.EPC_SetSelectCmdParam(param), false);
+			return CommandEnd(m_TR3Ctrl.EPC_SetSelectCmdParam(param), false);
 		}
 
 		private bool EPC_Select(EPC_SelectCmdParamInfo param)
 		{
 			EnqueueLog(LogType.cmmt, "/* EPC_Select */");
 			m_chkWaiter.ExitTimer = false;
-			return EndCustomCommand(m_TR3Ctrl.EPC_Select(param), false);
+			return CommandEnd(m_TR3Ctrl.EPC_Select(param), false);
 		}
 
 		private bool EPC_Inventory(EPC_InventoryCmdParamInfo param)
 		{
 			EnqueueLog(LogType.cmmt, "/* EPC_Inventory */");
 			m_chkWaiter.ExitTimer = false;
-			return EndCustomCommand(m_TR3Ctrl.EPC_Inventory(param), false);
+			return CommandEnd(m_TR3Ctrl.EPC_Inventory(param), false);
 		}
 
 		private bool EPC_InventoryRead(EPC_InventoryReadCmdParamInfo param)
 		{
 			EnqueueLog(LogType.cmmt, "/* EPC_InventoryRead */");
 			m_chkWaiter.ExitTimer = false;
-			return EndCustomCommand(m_TR3Ctrl.EPC_InventoryRead(param), false);
+			return CommandEnd(m_TR3Ctrl.EPC_InventoryRead(param), false);
 		}
 
 		private bool EPC_Read(EPC_ReadParamInfo param)
 		{
 			EnqueueLog(LogType.cmmt, "/* EPC_Read */");
 			m_chkWaiter.ExitTimer = false;
-			return EndCustomCommand(m_TR3Ctrl.EPC_Read(param), true);
+			return CommandEnd(m_TR3Ctrl.EPC_Read(param), true);
 		}
 
 		private bool EPC_Write(EPC_WriteParamInfo param, byte[] data)
 		{
 			EnqueueLog(LogType.cmmt, "/* EPC_Write */");
 			m_chkWaiter.ExitTimer = false;
-			return EndCustomCommand(m_TR3Ctrl.EPC_Write(param, data), false);
+			return CommandEnd(m_TR3Ctrl.EPC_Write(param, data), false);
 		}
 
 		private bool EPC_BlockWrite(EPC_BlockWriteParamInfo param, byte[] data)
 		{
 			EnqueueLog(LogType.cmmt, "/* EPC_BlockWrite */");
 			m_chkWaiter.ExitTimer = false;
-			return EndCustomCommand(m_TR3Ctrl.EPC_BlockWrite(param, data), false);
+			return CommandEnd(m_TR3Ctrl.EPC_BlockWrite(param, data), false);
 		}
 
 		private bool EPC_Access(EPC_AccessParamInfo param)
 		{
 			EnqueueLog(LogType.cmmt, "/* EPC_Access */");
 			m_chkWaiter.ExitTimer = false;
-			return EndCustomCommand(m_TR3Ctrl.EPC_Access(param), false);
+			return CommandEnd(m_TR3Ctrl.EPC_Access(param), false);
 		}
 
 		private bool EPC_Lock(EPC_LockParamInfo param)
 		{
 			EnqueueLog(LogType.cmmt, "/* EPC_Lock */");
 			m_chkWaiter.ExitTimer = false;
-			return EndCustomCommand(m_TR3Ctrl.EPC_Lock(param), false);
+			return CommandEnd(m_TR3Ctrl.EPC_Lock(param), false);
 		}
 
 		private bool EPC_Kill(EPC_KillParamInfo param)
 		{
 			EnqueueLog(LogType.cmmt, "/* EPC_Kill */");
 			m_chkWaiter.ExitTimer = false;
-			return EndCustomCommand(m_TR3Ctrl.EPC_Kill(param), false);
+			return CommandEnd(m_TR3Ctrl.EPC_Kill(param), false);
 		}
 
 		private bool EPC_ChangeConfigWord(EPC_ChangeConfigWordParamInfo param)
 		{
 			EnqueueLog(LogType.cmmt, "/* EPC_ChangeConfigWord */");
 			m_chkWaiter.ExitTimer = false;
-			return EndCustomCommand(m_TR3Ctrl.EPC_ChangeConfigWord(param), true);
+			return CommandEnd(m_TR3Ctrl.EPC_ChangeConfigWord(param), true);
 		}
 		#endregion
 	}

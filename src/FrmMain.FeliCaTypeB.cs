@@ -454,63 +454,63 @@ namespace TR3RWManager
         {
             EnqueueLog(LogType.cmmt, "/* REQC */");
             m_chkWaiter.ExitTimer = false;
-            return CheckTypeAFelicaBResult(m_TR3Ctrl.REQC(reqParam, timeSlot, p2), true);
+            return CommandEnd(m_TR3Ctrl.REQC(reqParam, timeSlot, p2), true);
         }
 
         private bool FelicaThroughCmd(FelicaThroughCmdType type, byte resplen, byte[] data, ushort waittime)
         {
             EnqueueLog(LogType.cmmt, "/* FelicaThroughCmd */");
             m_chkWaiter.ExitTimer = false;
-            return CheckTypeAFelicaBResult(m_TR3Ctrl.FelicaThroughCmd(type, resplen, data, waittime), true);
+            return CommandEnd(m_TR3Ctrl.FelicaThroughCmd(type, resplen, data, waittime), true);
         }
 
         private bool ReadWithoutEncryption(byte[] idm, ushort startBlock, byte blockLength)
         {
             EnqueueLog(LogType.cmmt, "/* ReadWithoutEncryption */");
             m_chkWaiter.ExitTimer = false;
-            return CheckTypeAFelicaBResult(m_TR3Ctrl.ReadWithoutEncryption(idm, startBlock, blockLength), true);
+            return CommandEnd(m_TR3Ctrl.ReadWithoutEncryption(idm, startBlock, blockLength), true);
         }
 
         private bool WriteWithoutEncryption(byte[] idm, ushort startBlock, byte blockLength, byte[] data)
         {
             EnqueueLog(LogType.cmmt, "/* WriteWithoutEncryption */");
             m_chkWaiter.ExitTimer = false;
-            return CheckTypeAFelicaBResult(m_TR3Ctrl.WriteWithoutEncryption(idm, startBlock, blockLength, data), true);
+            return CommandEnd(m_TR3Ctrl.WriteWithoutEncryption(idm, startBlock, blockLength, data), true);
         }
 
         private bool REQB(byte afi)
         {
             EnqueueLog(LogType.cmmt, "/* REQB */");
             m_chkWaiter.ExitTimer = false;
-            return CheckTypeAFelicaBResult(m_TR3Ctrl.REQB(afi), true);
+            return CommandEnd(m_TR3Ctrl.REQB(afi), true);
         }
 
         private bool WUPB(byte afi)
         {
             EnqueueLog(LogType.cmmt, "/* WUPB */");
             m_chkWaiter.ExitTimer = false;
-            return CheckTypeAFelicaBResult(m_TR3Ctrl.WUPB(afi), true);
+            return CommandEnd(m_TR3Ctrl.WUPB(afi), true);
         }
 
         private bool ATTRIB(byte[] pupi, byte param1, byte param2, byte param3, byte param4, byte[] inf)
         {
             EnqueueLog(LogType.cmmt, "/* ATTRIB */");
             m_chkWaiter.ExitTimer = false;
-            return CheckTypeAFelicaBResult(m_TR3Ctrl.ATTRIB(pupi, param1, param2, param3, param4, inf), true);
+            return CommandEnd(m_TR3Ctrl.ATTRIB(pupi, param1, param2, param3, param4, inf), true);
         }
 
         /// <summary> HLTBの応答は待ちを解かないので、送信の結果だけを返す </summary>
         private bool HLTB(byte[] pupi)
         {
             EnqueueLog(LogType.cmmt, "/* HLTB */");
-            return CheckTypeAFelicaBResult(m_TR3Ctrl.HLTB(pupi), false);
+            return CommandEnd(m_TR3Ctrl.HLTB(pupi), false);
         }
 
         private bool TypeBThroughCmd(TypeBThroughCmdType type, byte resplen, byte[] data, ushort waittime)
         {
             EnqueueLog(LogType.cmmt, "/* TypeBThroughCmd */");
             m_chkWaiter.ExitTimer = false;
-            return CheckTypeAFelicaBResult(m_TR3Ctrl.TypeBThroughCmd(type, resplen, data, waittime), true);
+            return CommandEnd(m_TR3Ctrl.TypeBThroughCmd(type, resplen, data, waittime), true);
         }
 
         #endregion

@@ -350,7 +350,7 @@ namespace TR3RWManager
         {
             EnqueueLog(LogType.cmmt, "/* " + name + " */");
             m_chkWaiter.ExitTimer = false;
-            return CheckTypeAFelicaBResult(m_TR3Ctrl.NFCType5(command, option, blockno, blocklen, data, uid), command != T5T_SELECT);
+            return CommandEnd(m_TR3Ctrl.NFCType5(command, option, blockno, blocklen, data, uid), command != T5T_SELECT);
         }
 
         #endregion

@@ -315,183 +315,151 @@ namespace TR3RWManager
 
         #region TypeA・Mifare・FeliCa・TypeBコマンド
 
-        /// <summary>
-        /// コマンド結果の判定: 失敗ならその結果をログに残してfalse。waitなら応答の受信を待つ
-        /// (応答を受けたm_TR3Ctrl_TR3Eventが待ちを解く)。
-        /// </summary>
-        private bool CheckTypeAFelicaBResult(TR3_CommandResult res, bool wait)
-        {
-            if (res != TR3_CommandResult.ss_success)
-            {
-                switch (res)
-                {
-                    case TR3_CommandResult.zzz_cmd_nosend:
-                        EnqueueLog(LogType.recv, "コマンドは送信されませんでした。");
-                        break;
-                    case TR3_CommandResult.zzz_cmd_timeout:
-                        EnqueueLog(LogType.recv, "リーダライタは無応答です。");
-                        break;
-                    case TR3_CommandResult.zzz_cmd_exception:
-                        EnqueueLog(LogType.recv, "例外が発生しました。");
-                        break;
-                    default:
-                        break;
-                }
-                return false;
-            }
-            if (wait && !m_chkWaiter.Wait((ushort)(m_TR3Ctrl.CmdTimeout + 100)))
-            {
-                EnqueueLog(LogType.recv, "規定時間内にすべての応答を受信できませんでした。");
-                return false;
-            }
-            return true;
-        }
-
         private bool ActivateIdle()
         {
             EnqueueLog(LogType.cmmt, "/* ActivateIdle */");
             m_chkWaiter.ExitTimer = false;
-            return CheckTypeAFelicaBResult(m_TR3Ctrl.ActivateIdle(), true);
+            return CommandEnd(m_TR3Ctrl.ActivateIdle(), true);
         }
 
         private bool REQA()
         {
             EnqueueLog(LogType.cmmt, "/* REQA */");
             m_chkWaiter.ExitTimer = false;
-            return CheckTypeAFelicaBResult(m_TR3Ctrl.REQA(), true);
+            return CommandEnd(m_TR3Ctrl.REQA(), true);
         }
 
         private bool WUPA()
         {
             EnqueueLog(LogType.cmmt, "/* WUPA */");
             m_chkWaiter.ExitTimer = false;
-            return CheckTypeAFelicaBResult(m_TR3Ctrl.WUPA(), true);
+            return CommandEnd(m_TR3Ctrl.WUPA(), true);
         }
 
         private bool Anticol1()
         {
             EnqueueLog(LogType.cmmt, "/* Anticol1 */");
             m_chkWaiter.ExitTimer = false;
-            return CheckTypeAFelicaBResult(m_TR3Ctrl.Anticol1(), true);
+            return CommandEnd(m_TR3Ctrl.Anticol1(), true);
         }
 
         private bool Anticol2()
         {
             EnqueueLog(LogType.cmmt, "/* Anticol2 */");
             m_chkWaiter.ExitTimer = false;
-            return CheckTypeAFelicaBResult(m_TR3Ctrl.Anticol2(), true);
+            return CommandEnd(m_TR3Ctrl.Anticol2(), true);
         }
 
         private bool Anticol3()
         {
             EnqueueLog(LogType.cmmt, "/* Anticol3 */");
             m_chkWaiter.ExitTimer = false;
-            return CheckTypeAFelicaBResult(m_TR3Ctrl.Anticol3(), true);
+            return CommandEnd(m_TR3Ctrl.Anticol3(), true);
         }
 
         private bool Select1(byte[] uidPart)
         {
             EnqueueLog(LogType.cmmt, "/* Select1 */");
             m_chkWaiter.ExitTimer = false;
-            return CheckTypeAFelicaBResult(m_TR3Ctrl.Select1(uidPart), true);
+            return CommandEnd(m_TR3Ctrl.Select1(uidPart), true);
         }
 
         private bool Select2(byte[] uidPart)
         {
             EnqueueLog(LogType.cmmt, "/* Select2 */");
             m_chkWaiter.ExitTimer = false;
-            return CheckTypeAFelicaBResult(m_TR3Ctrl.Select2(uidPart), true);
+            return CommandEnd(m_TR3Ctrl.Select2(uidPart), true);
         }
 
         private bool Select3(byte[] uidPart)
         {
             EnqueueLog(LogType.cmmt, "/* Select3 */");
             m_chkWaiter.ExitTimer = false;
-            return CheckTypeAFelicaBResult(m_TR3Ctrl.Select3(uidPart), true);
+            return CommandEnd(m_TR3Ctrl.Select3(uidPart), true);
         }
 
         private bool HLTA()
         {
             EnqueueLog(LogType.cmmt, "/* HLTA */");
             m_chkWaiter.ExitTimer = false;
-            return CheckTypeAFelicaBResult(m_TR3Ctrl.HLTA(), true);
+            return CommandEnd(m_TR3Ctrl.HLTA(), true);
         }
 
         private bool ReadNFCT2(byte page)
         {
             EnqueueLog(LogType.cmmt, "/* ReadNFCT2 */");
             m_chkWaiter.ExitTimer = false;
-            return CheckTypeAFelicaBResult(m_TR3Ctrl.ReadNFCT2(page), true);
+            return CommandEnd(m_TR3Ctrl.ReadNFCT2(page), true);
         }
 
         private bool WriteNFCT2(byte page, byte[] data)
         {
             EnqueueLog(LogType.cmmt, "/* WriteNFCT2 */");
             m_chkWaiter.ExitTimer = false;
-            return CheckTypeAFelicaBResult(m_TR3Ctrl.WriteNFCT2(page, data), true);
+            return CommandEnd(m_TR3Ctrl.WriteNFCT2(page, data), true);
         }
 
         private bool CompatibilityWrite(byte page, byte[] data)
         {
             EnqueueLog(LogType.cmmt, "/* CompatibilityWrite */");
             m_chkWaiter.ExitTimer = false;
-            return CheckTypeAFelicaBResult(m_TR3Ctrl.CompatibilityWrite(page, data), true);
+            return CommandEnd(m_TR3Ctrl.CompatibilityWrite(page, data), true);
         }
 
         private bool TypeAThroughCmd(TypeAThroughCmdType type, int resplen, byte[] bytCommand, int waittime)
         {
             EnqueueLog(LogType.cmmt, "/* TypeAThroughCmd */");
             m_chkWaiter.ExitTimer = false;
-            return CheckTypeAFelicaBResult(m_TR3Ctrl.TypeAThroughCmd(type, resplen, bytCommand, waittime), true);
+            return CommandEnd(m_TR3Ctrl.TypeAThroughCmd(type, resplen, bytCommand, waittime), true);
         }
 
         private bool MifareInitKey(MF_InitKey key)
         {
             EnqueueLog(LogType.cmmt, "/* MifareInitKey */");
             m_chkWaiter.ExitTimer = false;
-            return CheckTypeAFelicaBResult(m_TR3Ctrl.MifareInitKey(key), true);
+            return CommandEnd(m_TR3Ctrl.MifareInitKey(key), true);
         }
 
         private bool MifareSetKey(MF_SetKey key, byte[] keydata)
         {
             EnqueueLog(LogType.cmmt, "/* MifareSetKey */");
             m_chkWaiter.ExitTimer = false;
-            return CheckTypeAFelicaBResult(m_TR3Ctrl.MifareSetKey(key, keydata), true);
+            return CommandEnd(m_TR3Ctrl.MifareSetKey(key, keydata), true);
         }
 
         private bool MifareAuthentication(MF_AuthKey key, byte blockno)
         {
             EnqueueLog(LogType.cmmt, "/* MifareAuthentication */");
             m_chkWaiter.ExitTimer = false;
-            return CheckTypeAFelicaBResult(m_TR3Ctrl.MifareAuthentication(key, blockno), true);
+            return CommandEnd(m_TR3Ctrl.MifareAuthentication(key, blockno), true);
         }
 
         private bool MifareAuthentication2(MF_AuthKey key, byte blockno, byte[] keydata)
         {
             EnqueueLog(LogType.cmmt, "/* MifareAuthentication2 */");
             m_chkWaiter.ExitTimer = false;
-            return CheckTypeAFelicaBResult(m_TR3Ctrl.MifareAuthentication2(key, blockno, keydata), true);
+            return CommandEnd(m_TR3Ctrl.MifareAuthentication2(key, blockno, keydata), true);
         }
 
         private bool MifareRead(byte blockno)
         {
             EnqueueLog(LogType.cmmt, "/* MifareRead */");
             m_chkWaiter.ExitTimer = false;
-            return CheckTypeAFelicaBResult(m_TR3Ctrl.MifareRead(blockno), true);
+            return CommandEnd(m_TR3Ctrl.MifareRead(blockno), true);
         }
 
         private bool MifareWrite(byte blockno, byte[] data)
         {
             EnqueueLog(LogType.cmmt, "/* MifareWrite */");
             m_chkWaiter.ExitTimer = false;
-            return CheckTypeAFelicaBResult(m_TR3Ctrl.MifareWrite(blockno, data), true);
+            return CommandEnd(m_TR3Ctrl.MifareWrite(blockno, data), true);
         }
 
         private bool MifareValue(MF_ValueType type, byte blockno, int value, byte dstblockno)
         {
             EnqueueLog(LogType.cmmt, "/* MifareValue */");
             m_chkWaiter.ExitTimer = false;
-            return CheckTypeAFelicaBResult(m_TR3Ctrl.MifareValue(type, blockno, value, dstblockno), true);
+            return CommandEnd(m_TR3Ctrl.MifareValue(type, blockno, value, dstblockno), true);
         }
 
         #endregion
