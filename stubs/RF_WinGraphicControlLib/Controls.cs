@@ -31,6 +31,17 @@ namespace RF_WinGraphicControlLib
         public System.Drawing.Color ColumnHeaderGradationEndColor { get; set; }
         public System.Drawing.Color ColumnHeaderGradationStartColor { get; set; }
         public System.Drawing.Drawing2D.LinearGradientMode ColumnHeaderLinearGradientMode { get; set; }
+
+        /// <summary>Each row is at least as tall as its cell font needs: a row lower than its font shows no text.</summary>
+        protected override void OnRowsAdded(System.Windows.Forms.DataGridViewRowsAddedEventArgs e)
+        {
+            int height = DefaultCellStyle.Font.Height + 6;
+            for (int i = e.RowIndex; i < e.RowIndex + e.RowCount; i++)
+            {
+                if (Rows[i].Height < height) Rows[i].Height = height;
+            }
+            base.OnRowsAdded(e);
+        }
     }
 
     public class RFOriginalGraphicLine : System.Windows.Forms.Control
