@@ -96,24 +96,7 @@ namespace TR3RWManager
         {
             EnqueueLog(LogType.cmmt, "/* リーダライタ通信速度変更 */");
             m_chkWaiter.ExitTimer = false;
-            TR3_CommandResult res = m_TR3Ctrl.SetSerialSpd(spd);
-            if (res != TR3_CommandResult.ss_success)
-            {
-                switch (res)
-                {
-                    case TR3_CommandResult.zzz_cmd_nosend:
-                        EnqueueLog(LogType.recv, "コマンドは送信されませんでした。");
-                        break;
-                    case TR3_CommandResult.zzz_cmd_timeout:
-                        EnqueueLog(LogType.recv, "リーダライタは無応答です。");
-                        break;
-                    case TR3_CommandResult.zzz_cmd_exception:
-                        EnqueueLog(LogType.recv, "例外が発生しました。");
-                        break;
-                }
-                return false;
-            }
-            return true;
+            return CommandEnd(m_TR3Ctrl.SetSerialSpd(spd), false);
         }
     }
 }

@@ -284,148 +284,36 @@ namespace TR3RWManager
         /// 富士通専用プロトコル FastWriteMultipleBlocks
         /// </summary>
         private bool FJ_FastWriteMultipleBlocks(ISO15693DirectOption option, byte blockno, byte blocklen, int blocksize, byte[] writedata, byte[] uid) {
-            TR3_CommandResult iResult = TR3_CommandResult.Undefined;
-
-            try {
-                EnqueueLog(LogType.cmmt, "/* FastWriteMultipleBlocks */");
-                m_chkWaiter.ExitTimer = false;
-                iResult = m_TR3Ctrl.FJ_FastWriteMultipleBlocks(option, blockno, blocklen, blocksize, writedata, uid);
-
-                if (iResult != TR3_CommandResult.CommandAccepted) {
-                    switch (iResult) {
-                        case TR3_CommandResult.LRCError:
-                            EnqueueLog(LogType.recv, "コマンドは送信されませんでした。");
-                            break;
-                        case TR3_CommandResult.TimeOut:
-                            EnqueueLog(LogType.recv, "リーダライタは無応答です。");
-                            break;
-                        case TR3_CommandResult.Exception:
-                            EnqueueLog(LogType.recv, "例外が発生しました。");
-                            break;
-                    }
-                    return false;
-                }
-                if (!m_chkWaiter.Wait((ushort)(m_TR3Ctrl.CmdTimeout + 100))) {
-                    EnqueueLog(LogType.recv, "規定時間内にすべての応答を受信できませんでした。");
-                    return false;
-                }
-
-                return true;
-            }
-            catch (Exception) { }
-
-            return false;
+            EnqueueLog(LogType.cmmt, "/* FastWriteMultipleBlocks */");
+            m_chkWaiter.ExitTimer = false;
+            return CommandEnd(m_TR3Ctrl.FJ_FastWriteMultipleBlocks(option, blockno, blocklen, blocksize, writedata, uid));
         }
 
         /// <summary>
         /// 富士通専用プロトコル FastReadMultipleBlocks Unlimited
         /// </summary>
         private bool FJ_FastReadMultipleBlocksUnlimited(ISO15693DirectOption option, byte blockno, int blocklen, int blocksize, byte[] uid) {
-            TR3_CommandResult iResult = TR3_CommandResult.Undefined;
-
-            try {
-                EnqueueLog(LogType.cmmt, "/* FastReadMultipleBlocks Unlimited */");
-                m_chkWaiter.ExitTimer = false;
-                iResult = m_TR3Ctrl.FJ_FastReadMultipleBlocksUnlimited(option, blockno, blocklen, blocksize, uid);
-
-                if (iResult != TR3_CommandResult.CommandAccepted) {
-                    switch (iResult) {
-                        case TR3_CommandResult.LRCError:
-                            EnqueueLog(LogType.recv, "コマンドは送信されませんでした。");
-                            break;
-                        case TR3_CommandResult.TimeOut:
-                            EnqueueLog(LogType.recv, "リーダライタは無応答です。");
-                            break;
-                        case TR3_CommandResult.Exception:
-                            EnqueueLog(LogType.recv, "例外が発生しました。");
-                            break;
-                    }
-                    return false;
-                }
-                if (!m_chkWaiter.Wait((ushort)(m_TR3Ctrl.CmdTimeout + 100))) {
-                    EnqueueLog(LogType.recv, "規定時間内にすべての応答を受信できませんでした。");
-                    return false;
-                }
-
-                return true;
-            }
-            catch (Exception) { }
-
-            return false;
+            EnqueueLog(LogType.cmmt, "/* FastReadMultipleBlocks Unlimited */");
+            m_chkWaiter.ExitTimer = false;
+            return CommandEnd(m_TR3Ctrl.FJ_FastReadMultipleBlocksUnlimited(option, blockno, blocklen, blocksize, uid));
         }
 
         /// <summary>
         /// 富士通専用プロトコル FastWriteEAS
         /// </summary>
         private bool FJ_FastWriteEAS(ISO15693DirectOption option, byte EASbit, byte[] uid) {
-            TR3_CommandResult iResult = TR3_CommandResult.Undefined;
-
-            try {
-                EnqueueLog(LogType.cmmt, "/* FastWriteEAS */");
-                m_chkWaiter.ExitTimer = false;
-                iResult = m_TR3Ctrl.FJ_FastWriteEAS(option, EASbit, uid);
-
-                if (iResult != TR3_CommandResult.CommandAccepted) {
-                    switch (iResult) {
-                        case TR3_CommandResult.LRCError:
-                            EnqueueLog(LogType.recv, "コマンドは送信されませんでした。");
-                            break;
-                        case TR3_CommandResult.TimeOut:
-                            EnqueueLog(LogType.recv, "リーダライタは無応答です。");
-                            break;
-                        case TR3_CommandResult.Exception:
-                            EnqueueLog(LogType.recv, "例外が発生しました。");
-                            break;
-                    }
-                    return false;
-                }
-                if (!m_chkWaiter.Wait((ushort)(m_TR3Ctrl.CmdTimeout + 100))) {
-                    EnqueueLog(LogType.recv, "規定時間内にすべての応答を受信できませんでした。");
-                    return false;
-                }
-
-                return true;
-            }
-            catch (Exception) { }
-
-            return false;
+            EnqueueLog(LogType.cmmt, "/* FastWriteEAS */");
+            m_chkWaiter.ExitTimer = false;
+            return CommandEnd(m_TR3Ctrl.FJ_FastWriteEAS(option, EASbit, uid));
         }
 
         /// <summary>
         /// 富士通専用プロトコル Kill
         /// </summary>
         private bool FJ_Kill(ISO15693DirectOption option, byte[] uid) {
-            TR3_CommandResult iResult = TR3_CommandResult.Undefined;
-
-            try {
-                EnqueueLog(LogType.cmmt, "/* Kill */");
-                m_chkWaiter.ExitTimer = false;
-                iResult = m_TR3Ctrl.FJ_Kill(option, uid);
-
-                if (iResult != TR3_CommandResult.CommandAccepted) {
-                    switch (iResult) {
-                        case TR3_CommandResult.LRCError:
-                            EnqueueLog(LogType.recv, "コマンドは送信されませんでした。");
-                            break;
-                        case TR3_CommandResult.TimeOut:
-                            EnqueueLog(LogType.recv, "リーダライタは無応答です。");
-                            break;
-                        case TR3_CommandResult.Exception:
-                            EnqueueLog(LogType.recv, "例外が発生しました。");
-                            break;
-                    }
-                    return false;
-                }
-                if (!m_chkWaiter.Wait((ushort)(m_TR3Ctrl.CmdTimeout + 100))) {
-                    EnqueueLog(LogType.recv, "規定時間内にすべての応答を受信できませんでした。");
-                    return false;
-                }
-
-                return true;
-            }
-            catch (Exception) { }
-
-            return false;
+            EnqueueLog(LogType.cmmt, "/* Kill */");
+            m_chkWaiter.ExitTimer = false;
+            return CommandEnd(m_TR3Ctrl.FJ_Kill(option, uid));
         }
         #endregion
     }
