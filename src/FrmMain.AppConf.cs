@@ -60,10 +60,16 @@ namespace TR3RWManager
             using (DlgAppConf dlg = new DlgAppConf())
             {
                 dlg.ctrlDATA = m_xmlTR3RWManager.Application;
+                byte sentRWID = SentRWID;
                 if (dlg.ShowDialog(this) == DialogResult.OK)
                 {
                     m_xmlTR3RWManager.Application = dlg.ctrlDATA;
                     m_TR3Ctrl.CmdTimeout = m_xmlTR3RWManager.Application.CmdTimeout;
+                    if (SentRWID != sentRWID)
+                    {
+                        // 送信するリーダライタIDは開くときに決まる
+                        OpenReader();
+                    }
                 }
             }
         }

@@ -38,7 +38,7 @@ namespace TR3RWManager
                 {
                     info.SerialPort = port;
                     info.SerialSpd = spd;
-                    if (m_TR3Ctrl.Open(info, m_xmlTR3RWManager.Application.RWID) == TR3_CommandResult.ss_success && GetROMVersion())
+                    if (m_TR3Ctrl.Open(info, SentRWID) == TR3_CommandResult.ss_success && GetROMVersion())
                     {
                         m_xmlTR3RWManager.RWInterface = info;
                         UpdateCurrentInterface();

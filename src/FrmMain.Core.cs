@@ -218,11 +218,17 @@ namespace TR3RWManager
             }
         }
 
+        /// <summary> 送信コマンドに含めるリーダライタID: 含めない設定では0 </summary>
+        private byte SentRWID
+        {
+            get { return m_xmlTR3RWManager.Application.SendRWID == APL_SendRWID.Enable ? m_xmlTR3RWManager.Application.RWID : (byte)0; }
+        }
+
         /// <summary> 設定のインタフェースでリーダライタを開く </summary>
         private bool OpenReader()
         {
             m_TR3Ctrl.CmdTimeout = m_xmlTR3RWManager.Application.CmdTimeout;
-            TR3_CommandResult res = m_TR3Ctrl.Open(m_xmlTR3RWManager.RWInterface, m_xmlTR3RWManager.Application.RWID);
+            TR3_CommandResult res = m_TR3Ctrl.Open(m_xmlTR3RWManager.RWInterface, SentRWID);
             UpdateCurrentInterface();
             if (res != TR3_CommandResult.ss_success)
             {

@@ -19,6 +19,8 @@ namespace TR3RWManager.Tests
             using (FormHost host = new FormHost())
             {
                 DataGridView grid = host.Field<DataGridView>("dataGridView");
+                ApplicationInfo app = host.Field<xmlTR3RWManager>("m_xmlTR3RWManager").Application;
+                app.ReadCountDisp = APL_ReadCountDisp.Enable;
                 ClickButton(host, "bt_SetActionMode_InvContinue");
                 Assert.Equal("連続インベントリモード", host.Field<Label>("lbl_CurrentActionMode").Text);
                 Assert.True(host.Field<RF_WinGraphicControlLib.RFOriginalButton>("bt_SetActionMode_InvContinue").SelectedActivePaint);
@@ -32,6 +34,7 @@ namespace TR3RWManager.Tests
                 object count = grid.Rows[0].Cells[1].Value;
                 FormHost.Pump(500);
                 Assert.Equal(count, grid.Rows[0].Cells[1].Value);
+                app.ReadCountDisp = APL_ReadCountDisp.Disable;
             }
         }
 

@@ -78,7 +78,7 @@ namespace TR3RWManager.Tests
                     Assert.Contains(line, File.ReadAllText(Directory.GetFiles(folder).Single()));
 
                     host.Click("menuHelp_VersionInfo");
-                    Assert.Contains(host.Messages, m => m.StartsWith("TR3RWManager"));
+                    Assert.Contains(host.Messages, m => m.StartsWith("TR3RWManager") && m.Contains("バージョン 3.8.0"));
                     host.Click("menuFile_AppClose");
                     Assert.False(host.Form.Visible);
                 }

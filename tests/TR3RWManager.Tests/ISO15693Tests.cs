@@ -28,7 +28,7 @@ namespace TR3RWManager.Tests
             ApplicationInfo app = host.Field<xmlTR3RWManager>("m_xmlTR3RWManager").Application;
             app.UID = "";
             app.OptionFlag.UIDOption = RFID_UIDOption.None;
-            app.OptionFlag.SelectTag = RFID_SelectTag.SelectOn;
+            app.OptionFlag.SelectTag = RFID_SelectTag.SelectOff;
             app.WriteMode = APL_WriteMode.Text;
         }
 

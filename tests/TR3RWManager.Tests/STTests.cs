@@ -11,9 +11,9 @@ namespace TR3RWManager.Tests
     public class STTests
     {
         /// <summary>
-        /// Runs the steps in the started program with the select flag off (the shipped settings
-        /// answer only a selected tag), and puts the settings file back afterwards, since the
-        /// handlers force option flags that the program saves on closing.
+        /// Runs the steps in the started program with the select flag off, and puts the settings
+        /// file back afterwards, since the handlers force option flags that the program saves on
+        /// closing.
         /// </summary>
         internal static void InProgram(Action<FormHost> steps)
         {
