@@ -10,11 +10,7 @@ namespace TR3RWManager
     {
         #region NFC Forum Type5 Tag メニュー
 
-        /// <summary> T5Tのコマンドコード </summary>
-        private const byte T5T_INVENTORY = 0x01, T5T_READ_SINGLE = 0x20, T5T_WRITE_SINGLE = 0x21, T5T_LOCK_SINGLE = 0x22,
-            T5T_READ_MULTIPLE = 0x23, T5T_SELECT = 0x25, T5T_EXTENDED = 0x10;
-
-        /// <summary> 設定のオプションフラグ。UIDを指定するときは設定のUIDを返す </summary>
+        /// <summary> 拡張コマンドの設定のオプションフラグ。UIDを指定するときは設定のUIDを返す </summary>
         private ISO15693DirectOption Type5Option(out byte[] uid)
         {
             ISO15693DirectOption option = ISO15693OptionToDirectOption(m_xmlTR3RWManager.Application.OptionFlag);
@@ -22,105 +18,124 @@ namespace TR3RWManager
             return option;
         }
 
-        private void menuNFC_Type5_Polling_Click(object sender, EventArgs e)
+        /// <summary> 拡張コマンドのブロックサイズ(設定のブロックサイズ) </summary>
+        private int Type5BlockSize()
         {
-            ISO15693DirectOption option = new ISO15693DirectOption();
-            NFCType5("Polling", T5T_INVENTORY, option, 0, 0, null, null);
+            return m_xmlTR3RWManager.Application.BlockSize == TR3_BlockSize.size4 ? 4 : 8;
         }
 
-        private void Type5Read(TR3DlgReadInput2.dlgtype type, byte command)
+        private void menuNFC_Type5_Polling_Click(object sender, EventArgs e)
+        {
+            Inventory(m_xmlTR3RWManager.Application.OptionFlag);
+        }
+
+        /// <summary> 読み込みの入力。OKならm_xmlTR3RWManagerに残す </summary>
+        private bool Type5ReadInput(TR3DlgReadInput2.dlgtype type)
         {
             using (TR3DlgReadInput2 dlg = new TR3DlgReadInput2(type, false))
             {
                 dlg.ctrlDATA = m_xmlTR3RWManager.ReadInput;
-                if (dlg.ShowDialog(this) == DialogResult.OK)
-                {
-                    m_xmlTR3RWManager.ReadInput = dlg.ctrlDATA;
-                    byte[] uid;
-                    ISO15693DirectOption option = Type5Option(out uid);
-                    NFCType5(type.ToString(), command, option, m_xmlTR3RWManager.ReadInput.StartBlockInt, m_xmlTR3RWManager.ReadInput.BlockLength, null, uid);
-                }
+                if (dlg.ShowDialog(this) != DialogResult.OK) return false;
+                m_xmlTR3RWManager.ReadInput = dlg.ctrlDATA;
+                return true;
             }
         }
 
-        private void Type5Write(byte command)
+        /// <summary> 書き込みの入力(HEX文字列)。OKならm_xmlTR3RWManagerに残し、書き込むデータを返す。キャンセルならnull </summary>
+        private byte[] Type5WriteInput()
         {
             using (TR3DlgWriteInputBinary2 dlg = new TR3DlgWriteInputBinary2(TR3DlgWriteInputBinary2.dlgtype.WriteSingleBlock))
             {
                 dlg.ctrlDATA = m_xmlTR3RWManager.WriteInputBinary;
-                if (dlg.ShowDialog(this) == DialogResult.OK)
-                {
-                    m_xmlTR3RWManager.WriteInputBinary = dlg.ctrlDATA;
-                    byte[] uid;
-                    ISO15693DirectOption option = Type5Option(out uid);
-                    NFCType5(command == T5T_WRITE_SINGLE ? "WRITE_SINGLE_BLOCK" : "EXTENDED_WRITE_SINGLE_BLOCK", command, option,
-                        m_xmlTR3RWManager.WriteInputBinary.StartBlockInt, 1, functionGroup.HexStringToByteArray(m_xmlTR3RWManager.WriteInputBinary.Data ?? ""), uid);
-                }
+                if (dlg.ShowDialog(this) != DialogResult.OK) return null;
+                m_xmlTR3RWManager.WriteInputBinary = dlg.ctrlDATA;
+                return functionGroup.HexStringToByteArray(m_xmlTR3RWManager.WriteInputBinary.Data ?? "");
             }
         }
 
-        private void Type5Lock(byte command)
+        /// <summary> ロックの入力。OKならm_xmlTR3RWManagerに残す </summary>
+        private bool Type5LockInput()
         {
             using (TR3DlgLockInput2 dlg = new TR3DlgLockInput2(TR3DlgLockInput2.dlgtype.ExLockBlock))
             {
                 dlg.ctrlDATA = m_xmlTR3RWManager.LockInput;
-                if (dlg.ShowDialog(this) == DialogResult.OK)
-                {
-                    m_xmlTR3RWManager.LockInput = dlg.ctrlDATA;
-                    byte[] uid;
-                    ISO15693DirectOption option = Type5Option(out uid);
-                    NFCType5(command == T5T_LOCK_SINGLE ? "LOCK_SINGLE_BLOCK" : "EXTENDED_LOCK_SINGLE_BLOCK", command, option, m_xmlTR3RWManager.LockInput.StartBlockInt, 1, null, uid);
-                }
+                if (dlg.ShowDialog(this) != DialogResult.OK) return false;
+                m_xmlTR3RWManager.LockInput = dlg.ctrlDATA;
+                return true;
             }
         }
 
         private void menuNFC_Type5_ReadSingleBlock_Click(object sender, EventArgs e)
         {
-            Type5Read(TR3DlgReadInput2.dlgtype.type5ShortRead, T5T_READ_SINGLE);
+            if (!Type5ReadInput(TR3DlgReadInput2.dlgtype.type5ShortRead)) return;
+            ReadSingleBlock((byte)m_xmlTR3RWManager.ReadInput.StartBlockInt, StdReadOption(m_xmlTR3RWManager.ReadInput.LockInfo), StdSettingsUID());
         }
 
         private void menuNFC_Type5_WriteSingleBlock_Click(object sender, EventArgs e)
         {
-            Type5Write(T5T_WRITE_SINGLE);
+            byte[] data = Type5WriteInput();
+            if (data == null) return;
+            WriteSingleBlock((byte)m_xmlTR3RWManager.WriteInputBinary.StartBlockInt, data, StdWriteOption(m_xmlTR3RWManager.WriteInputBinary.WriteTagType), StdSettingsUID());
         }
 
         private void menuNFC_Type5_LockSingleBlock_Click(object sender, EventArgs e)
         {
-            Type5Lock(T5T_LOCK_SINGLE);
+            if (!Type5LockInput()) return;
+            LockBlock((byte)m_xmlTR3RWManager.LockInput.StartBlockInt, StdWriteOption(m_xmlTR3RWManager.LockInput.WriteTagType), StdSettingsUID());
         }
 
+        /// <summary> BlockLengthはタグが受け取るとおりブロック数-1 </summary>
         private void menuNFC_Type5_ReadMultipleBlock_Click(object sender, EventArgs e)
         {
-            Type5Read(TR3DlgReadInput2.dlgtype.type5ShortReadMatiple, T5T_READ_MULTIPLE);
+            if (!Type5ReadInput(TR3DlgReadInput2.dlgtype.type5ShortReadMatiple)) return;
+            ReadMultiBlock((byte)m_xmlTR3RWManager.ReadInput.StartBlockInt, m_xmlTR3RWManager.ReadInput.BlockLength, StdReadOption(m_xmlTR3RWManager.ReadInput.LockInfo), StdSettingsUID());
         }
 
         private void menuNFC_Type5_ExReadSingleBlock_Click(object sender, EventArgs e)
         {
-            Type5Read(TR3DlgReadInput2.dlgtype.type5FullRead, T5T_READ_SINGLE | T5T_EXTENDED);
+            if (!Type5ReadInput(TR3DlgReadInput2.dlgtype.type5FullRead)) return;
+            byte[] uid;
+            ISO15693DirectOption option = Type5Option(out uid);
+            option.Option = m_xmlTR3RWManager.ReadInput.LockInfo ? Option_flag.On : Option_flag.Off;
+            ExtendedReadSingleBlock(option, m_xmlTR3RWManager.ReadInput.StartBlockInt, Type5BlockSize(), uid);
         }
 
         private void menuNFC_Type5_ExWriteSingleBlock_Click(object sender, EventArgs e)
         {
-            Type5Write(T5T_WRITE_SINGLE | T5T_EXTENDED);
+            byte[] data = Type5WriteInput();
+            if (data == null) return;
+            byte[] uid;
+            ISO15693DirectOption option = Type5Option(out uid);
+            ExtendedWriteSingleBlock(option, m_xmlTR3RWManager.WriteInputBinary.StartBlockInt, Type5BlockSize(), data, uid);
         }
 
         private void menuNFC_Type5_ExLockSingleBlock_Click(object sender, EventArgs e)
         {
-            Type5Lock(T5T_LOCK_SINGLE | T5T_EXTENDED);
+            if (!Type5LockInput()) return;
+            byte[] uid;
+            ISO15693DirectOption option = Type5Option(out uid);
+            ExtendedLockBlock(option, m_xmlTR3RWManager.LockInput.StartBlockInt, uid);
         }
 
         private void menuNFC_Type5_ExReadMultipleBlock_Click(object sender, EventArgs e)
         {
-            Type5Read(TR3DlgReadInput2.dlgtype.type5ReadMatiple, T5T_READ_MULTIPLE | T5T_EXTENDED);
+            if (!Type5ReadInput(TR3DlgReadInput2.dlgtype.type5ReadMatiple)) return;
+            byte[] uid;
+            ISO15693DirectOption option = Type5Option(out uid);
+            option.Option = m_xmlTR3RWManager.ReadInput.LockInfo ? Option_flag.On : Option_flag.Off;
+            ExtendedReadMultipleBlocks(option, m_xmlTR3RWManager.ReadInput.StartBlockInt, m_xmlTR3RWManager.ReadInput.BlockLength, Type5BlockSize(), uid);
         }
 
         private void menuNFC_Type5_Select_Click(object sender, EventArgs e)
         {
             // SELECTは設定のUIDのタグを選択状態にする
-            ISO15693DirectOption option = ISO15693OptionToDirectOption(m_xmlTR3RWManager.Application.OptionFlag);
-            option.Address = Address_flag.On;
-            option.Select = Select_flag.Off;
-            NFCType5("SELECT", T5T_SELECT, option, 0, 0, null, functionGroup.UIDStringToByteArray(m_xmlTR3RWManager.Application.UID, true));
+            ISO15693Option option = new ISO15693Option();
+            option.UIDOption = RFID_UIDOption.Used;
+            option.SelectTag = RFID_SelectTag.Off;
+            option.ElseOption = m_xmlTR3RWManager.Application.OptionFlag.ElseOption;
+            option.AFIOption = m_xmlTR3RWManager.Application.OptionFlag.AFIOption;
+            option.NBSlot = m_xmlTR3RWManager.Application.OptionFlag.NBSlot;
+            SelectTag(option, StdSettingsUID());
         }
 
         private void menuNFC_Type5_NDEFFwrite_Click(object sender, EventArgs e)
@@ -137,23 +152,27 @@ namespace TR3RWManager
             NDEFDlgSPWriteInfo param = m_xmlTR3RWManager.NDEFDlgSPWrite;
             if (!CheckNDEFSize(ndef.Length, param.UserMemory) || param.BlockSize == 0) return;
 
+            // 2バイトアドレスなら拡張コマンド、そうでなければ標準のコマンドで読み書きする
             byte[] uid;
             ISO15693DirectOption option = Type5Option(out uid);
-            byte ext = param.Add2byte ? T5T_EXTENDED : (byte)0;
             int blocks = (ndef.Length + param.BlockSize - 1) / param.BlockSize;
             for (int i = 0; i < blocks; i++)
             {
                 byte[] block = new byte[param.BlockSize];
                 Array.Copy(ndef, i * param.BlockSize, block, 0, Math.Min(block.Length, ndef.Length - i * param.BlockSize));
-                if (!NFCType5("WRITE_SINGLE_BLOCK", (byte)(T5T_WRITE_SINGLE | ext), option, i, 1, block, uid)) return;
+                if (!(param.Add2byte ? ExtendedWriteSingleBlock(option, i, param.BlockSize, block, uid)
+                    : WriteSingleBlock((byte)i, block, StdWriteOption(RFID_WriteTagType.Normal_RW), StdSettingsUID()))) return;
             }
 
-            // 書き込んだブロックを読み返し、スマートポスターの内容を表示する
+            // 書き込んだブロックを読み返し、スマートポスターの内容を表示する(ブロックセキュリティステータスなし)
+            option.Option = Option_flag.Off;
             List<byte> read = new List<byte>();
             for (int i = 0; i < blocks; i += param.MBREAD ? blocks : 1)
             {
-                int count = param.MBREAD ? blocks : 1;
-                if (!NFCType5(param.MBREAD ? "READ_MULTIPLE_BLOCK" : "READ_SINGLE_BLOCK", (byte)((param.MBREAD ? T5T_READ_MULTIPLE : T5T_READ_SINGLE) | ext), option, i, count, null, uid)) return;
+                bool done;
+                if (param.Add2byte) done = param.MBREAD ? ExtendedReadMultipleBlocks(option, i, blocks - 1, param.BlockSize, uid) : ExtendedReadSingleBlock(option, i, param.BlockSize, uid);
+                else done = param.MBREAD ? ReadMultiBlock((byte)i, (byte)(blocks - 1), StdReadOption(false), StdSettingsUID()) : ReadSingleBlock((byte)i, StdReadOption(false), StdSettingsUID());
+                if (!done) return;
                 read.AddRange(m_localUserData);
             }
             byte[] area = read.ToArray();
@@ -339,18 +358,6 @@ namespace TR3RWManager
             int sum = 0;
             for (int i = start; i <= end; i++) sum += data[i];
             return (ushort)sum;
-        }
-
-        #endregion
-
-        #region NFC Forum Type5 Tagコマンド
-
-        /// <summary> T5Tコマンド。SELECTの応答は待ちを解かないので送信の結果だけを返す </summary>
-        private bool NFCType5(string name, byte command, ISO15693DirectOption option, int blockno, int blocklen, byte[] data, byte[] uid)
-        {
-            EnqueueLog(LogType.cmmt, "/* " + name + " */");
-            m_chkWaiter.ExitTimer = false;
-            return CommandEnd(m_TR3Ctrl.NFCType5(command, option, blockno, blocklen, data, uid), command != T5T_SELECT);
         }
 
         #endregion

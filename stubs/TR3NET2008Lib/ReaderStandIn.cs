@@ -110,7 +110,6 @@ namespace TR3NET2008Lib
             RegisterTypeA();
             RegisterFeliCaTypeB();
             RegisterEPC();
-            RegisterNFC();
             RegisterGate();
         }
 
@@ -128,7 +127,6 @@ namespace TR3NET2008Lib
         partial void RegisterTypeA();
         partial void RegisterFeliCaTypeB();
         partial void RegisterEPC();
-        partial void RegisterNFC();
         partial void RegisterGate();
 
         /// <summary>Registers the answer to the controller method of that name; one area answers each.</summary>

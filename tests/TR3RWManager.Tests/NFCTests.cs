@@ -36,17 +36,56 @@ namespace TR3RWManager.Tests
                     Assert.Equal(0xE1, tag.Blocks[0][0]);
                     Assert.Equal(0x03, tag.Blocks[1][0]);
 
-                    int writes = host.Log.Split(new[] { "WRITE_SINGLE_BLOCK" }, System.StringSplitOptions.None).Length;
+                    int writes = host.Log.Split(new[] { "WriteSingleBlock" }, System.StringSplitOptions.None).Length;
                     host.Answer("NDEFDlgSPWriteV", Entries("txt_URL", "example.com/" + new string('a', 120)));
                     host.Click("menuNFC_Type5_NDEFFwrite");
                     Assert.True(host.WaitFor(() => host.Messages.Exists(m => m.Contains("超えています"))), string.Join("\n", host.Messages));
-                    Assert.Equal(writes, host.Log.Split(new[] { "WRITE_SINGLE_BLOCK" }, System.StringSplitOptions.None).Length);
+                    Assert.Equal(writes, host.Log.Split(new[] { "WriteSingleBlock" }, System.StringSplitOptions.None).Length);
                 }
             }
             finally
             {
                 for (int i = 0; i < saved.Length; i++) tag.Blocks[i] = saved[i];
                 tag.State = ReaderStandIn.TagState.Ready;
+            }
+        }
+
+        [Fact]
+        public void Type5PollingListsTagsAndBlocksWrittenReadBackAndLockedBlockRefusesWrite()
+        {
+            using (FormHost host = ISO15693Tests.Start(ISO15693Tests.LargeUID))
+            {
+                ReaderStandIn.Tag tag = ISO15693Tests.Tag(ISO15693Tests.LargeUID);
+                try
+                {
+                    host.Click("menuNFC_Type5_Polling");
+                    Assert.True(host.WaitFor(() => host.Log.Contains("UID   : " + ISO15693Tests.FirstUID) && host.Log.Contains("UID   : " + ISO15693Tests.LargeUID)), host.Log);
+                    host.Answer("TR3DlgWriteInputBinary2", Entries("StartBlockInt", "2", "Data", "0A0B0C0D"));
+                    host.Click("menuNFC_Type5_WriteSingleBlock");
+                    host.Answer("TR3DlgWriteInputBinary2", Entries("StartBlockInt", "300", "Data", "1A1B1C1D"));
+                    host.Click("menuNFC_Type5_ExWriteSingleBlock");
+                    host.Answer("TR3DlgReadInput2", Entries("StartBlockInt", "300", "BlockLength", "0", "LockInfo", "False"));
+                    host.Click("menuNFC_Type5_ExReadMultipleBlock");
+                    Assert.True(host.WaitFor(() => host.Log.Contains("DATA : 1A 1B 1C 1D")), host.Log);
+                    // the ISO15693 menu reads the block the short form wrote
+                    host.Answer("TR3DlgReadInput", Entries("StartBlock", "2", "BlockLength", "0", "LockInfo", "False"));
+                    host.Click("menuRFTagCmd_ReadSingleBlock");
+                    Assert.True(host.WaitFor(() => host.Log.Contains("DATA : 0A 0B 0C 0D")), host.Log);
+
+                    host.Answer("TR3DlgLockInput2", Entries("StartBlockInt", "300"));
+                    host.Click("menuNFC_Type5_ExLockSingleBlock");
+                    host.Answer("TR3DlgWriteInputBinary2", Entries("StartBlockInt", "300", "Data", "00000000"));
+                    host.Click("menuNFC_Type5_ExWriteSingleBlock");
+                    Assert.True(host.WaitFor(() => host.Log.Contains("エラー情報 : 12")), host.Log);
+                    Assert.Equal(new byte[] { 0x1A, 0x1B, 0x1C, 0x1D }, tag.Blocks[300]);
+                }
+                finally
+                {
+                    tag.Blocks[2] = new byte[4];
+                    tag.Blocks[300] = new byte[4];
+                    tag.Locked[300] = false;
+                    ISO15693Tests.Restore(host);
+                }
             }
         }
 
