@@ -26,8 +26,9 @@ namespace TR3NET2008Lib
             TR3EventArgs e = new TR3EventArgs();
             e.SendCommand = reply.Command;
             e.InputData = frame;
-            e.DataBainary = stream != null ? stream.Binary : reply.Data;
-            e.DataString = functionGroup.ByteArrayToSJISString(e.DataBainary, 0, e.DataBainary.Length);
+            // a frame without data reports none (null), as a continuous inventory read does
+            e.DataBainary = stream != null ? stream.Binary : reply.Data.Length != 0 ? reply.Data : null;
+            e.DataString = e.DataBainary == null ? "" : functionGroup.ByteArrayToSJISString(e.DataBainary, 0, e.DataBainary.Length);
             e.UIDBainary = reply.UID;
             e.UIDString = reply.UID == null ? "" : functionGroup.ConstructUID(reply.UID, true);
             TR3Event?.Invoke(this, e);

@@ -36,9 +36,11 @@ namespace TR3RWManager.Tests
         public void ImportedUIDNamesShowInTheGridUntilCleared()
         {
             string csv = Path.Combine(Path.GetTempPath(), "TR3TagList.csv");
-            File.WriteAllText(csv, "E004011067452301,棚A\r\nE004011067452399,棚B\r\n");
+            File.WriteAllText(csv, "E004011067452301,TagAlpha\r\nE007800987654321,TagBeta\r\n");
             using (FormHost host = new FormHost())
             {
+                DataGridView grid = host.Field<DataGridView>("dataGridView");
+                System.Func<string, string[]> names = uid => grid.Rows.Cast<DataGridViewRow>().Where(r => uid == null || (string)r.Cells[3].Value == uid).Select(r => (string)r.Cells[2].Value).ToArray();
                 host.Answer("DialogForm", dialog =>
                 {
                     dialog.Controls.OfType<ComboBox>().First(c => c.Text == "TagList.csv").Text = csv;
@@ -48,11 +50,16 @@ namespace TR3RWManager.Tests
                 Assert.True(host.WaitFor(() => host.Messages.Any(m => m.Contains("取込み件数：2件"))), string.Join("|", host.Messages));
                 Assert.Equal("受信データ一覧［UID表示情報 インポート済］", host.Field<TabPage>("tabpage_Grid").Text);
 
-                InventoryRead(host, null);
-                Assert.Equal("棚A", UserData(host));
+                host.Click("cMenu_SetActionMode_InvContinue");
+                Assert.True(host.WaitFor(() => names("E007800987654321").Length == 1), host.Log);
+                Assert.Equal(new[] { "TagAlpha" }, names("E004011067452301"));
+                Assert.Equal(new[] { "TagBeta" }, names("E007800987654321"));
+                Assert.Equal(grid.Rows.Count - 2, names(null).Count(n => n == "未登録タグ"));
 
                 host.Click("cMenu_TaglstClear");
                 Assert.Equal("受信データ一覧", host.Field<TabPage>("tabpage_Grid").Text);
+                Assert.True(host.WaitFor(() => names(null).All(n => n == "")), string.Join("|", names(null)));
+                host.Click("cMenu_SetActionMode_Cmd");
                 host.Click("cMenu_DataClear");
                 Assert.Null(UserData(host));
                 Assert.Equal("0", host.Field<Label>("lbl_GridCount").Text);
