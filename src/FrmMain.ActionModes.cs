@@ -124,13 +124,17 @@ namespace TR3RWManager
             return false;
         }
 
-        /// <summary> 読み取りモードの間だけ読み取り回数／秒を数える </summary>
+        /// <summary> 読み取りモードの間だけ読み取り回数／秒を数える。読み取りモードに入ると前の読み取りは数えない。 </summary>
         private void UpdateReadingTimer()
         {
             timer1.Enabled = m_xmlTR3RWManager.RWActionMode.ScanMode != TR3_ScanMode.COMMAND_MODE;
             if (!timer1.Enabled)
             {
                 lbl_RDCount.Text = "0回／秒";
+            }
+            else
+            {
+                m_QueueSpeed.Clear();
             }
         }
 
