@@ -16,8 +16,8 @@ namespace TR3NET2008Lib
             public byte[] Binary;
         }
 
-        /// <summary>The action mode byte (functionGroup.ToRWActionModeInfo), the polling time and the serial speed.</summary>
-        public byte ActionMode, PolTime, SerialSpeed = 1;
+        /// <summary>The action mode byte (functionGroup.ToRWActionModeInfo) and the polling time; the serial speed is SerialSpd.</summary>
+        public byte ActionMode, PolTime;
         /// <summary>The command list of RDLOOP mode: the bytes read from each tag.</summary>
         public RDLoopCmdInfo RDLoop = new RDLoopCmdInfo { StartBlock = 0, ReadByteLength = 4, ReadAction = TR3_ReadAction.CONTINUOUS_READING };
         /// <summary>Takes the frames the reader sends on its own; set by the controller.</summary>
@@ -51,7 +51,6 @@ namespace TR3NET2008Lib
                 }
                 ActionMode = (byte)((int)mode.ScanMode | ((int)mode.AntiColision & 1) << 4 | ((int)mode.ReadAction & 1) << 5 | ((int)mode.UseBuzzer & 1) << 6 | ((int)mode.SendData & 1) << 7);
                 PolTime = (byte)mode.PolTime;
-                SerialSpeed = (byte)((int)mode.SerialSpd & 0x03);
                 StartReading();
                 return ActionModeAnswer();
             });
@@ -66,7 +65,7 @@ namespace TR3NET2008Lib
 
         private Answer ActionModeAnswer()
         {
-            return Ok(TR3_SendCommand.CMT_RWActionMode, new byte[] { ActionMode, PolTime, SerialSpeed });
+            return Ok(TR3_SendCommand.CMT_RWActionMode, new byte[] { ActionMode, PolTime, (byte)SerialSpd });
         }
 
         /// <summary>Starts the rounds of reads in a reading mode, stops them in command mode.</summary>

@@ -1,5 +1,5 @@
 // The reader stand-in's serial speed: a serial connection reaches the reader only at the speed it
-// is set to (Connect), and the speed change command sets it.
+// is set to (Connect), the speed change command sets it and the action mode read reports it.
 namespace TR3NET2008Lib
 {
     public partial class ReaderStandIn

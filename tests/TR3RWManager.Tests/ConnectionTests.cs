@@ -31,6 +31,8 @@ namespace TR3RWManager.Tests
                     host.Click("menuConnConf_UpdateConnSpd_38400");
                     Assert.Equal("38400bps", speed.Text);
                     Assert.Equal(TR3_SerialSpd.SSPD_38400, ReaderStandIn.Current.SerialSpd);
+                    host.Click("menuRWConf_ReadRWActionMode");
+                    Assert.True(host.WaitFor(() => host.Log.Contains("通信速度               : 38400bps")), host.Log);
 
                     // the reader now runs at 38400: at 19200 it is not reached, the auto search finds it
                     host.Answer("TR3DlgRWInterface", new Dictionary<string, string> { { "SerialSpd", "SSPD_19200" } });
