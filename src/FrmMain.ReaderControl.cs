@@ -181,7 +181,7 @@ namespace TR3RWManager
 				EnqueueLog(LogType.cmmt, "コマンドは送信されませんでした。");
 				return;
 			}
-			if (!GetBtDevName() || !GetBtAddr() || !GetBtDevID() || !GetAutoPowerOFF() || !GetBattType())
+			if (!GetBtDevName() || !GetBtAddr() || !GetBtDevClass() || !GetBtFirmVersion() || !GetBtDevID() || !GetAutoPowerOFF() || !GetBattType())
 			{
 				return;
 			}

@@ -23,7 +23,7 @@ namespace TR3NET2008Lib
         public CtrlLEDInfo LED;
         public CtrlBuzzerInfo Buzzer;
         public CtrlLEDBuzzerInfo LEDBuzzer;
-        public string BtDevName = "TR3XM-SB01", BtAddr = "0016A4000001";
+        public string BtDevName = "TR3XM-SB01", BtAddr = "0016A4000001", BtDevClass = "001F00", BtFirmVersion = "1.00";
         public byte BtDevID;
         public SB01_AutoPowerOFF AutoPowerOFF;
         public SB01_BattType BattType;
@@ -136,6 +136,8 @@ namespace TR3NET2008Lib
             });
             AddSB01("GetBtDevName", a => Text(TR3_SendCommand.SB01_GetDevName, BtDevName));
             AddSB01("GetBtAddr", a => Text(TR3_SendCommand.SB01_GetAddr, BtAddr));
+            AddSB01("GetBtDevClass", a => Text(TR3_SendCommand.SB01_GetDevClass, BtDevClass));
+            AddSB01("GetBtFirmVersion", a => Text(TR3_SendCommand.SB01_GetFirmVer, BtFirmVersion));
             AddSB01("GetBtDevID", a => Ok(TR3_SendCommand.SB01_GetDevID, new byte[] { 0x00, BtDevID }));
             AddSB01("GetAutoPowerOFF", a => Ok(TR3_SendCommand.SB01_GetPowerOff, new byte[] { 0x00, PowerOffCode }));
             AddSB01("GetBattType", a => Ok(TR3_SendCommand.SB01_GetBattType, new byte[] { 0x00, (byte)(BattType == SB01_BattType.ENELOOP ? 0 : 1) }));

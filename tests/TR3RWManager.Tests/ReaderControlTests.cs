@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Windows.Forms;
 using TR3NET2008Lib;
 using Xunit;
 
@@ -99,6 +100,36 @@ namespace TR3RWManager.Tests
                 {
                     Assert.True(host.WaitFor(() => host.Log.IndexOf("RECV << 02 00 30", host.Log.IndexOf(command)) > 0), command + host.Log);
                 }
+            }
+        }
+
+        [Fact]
+        public void SB01DialogShowsEveryValueReadAndWritesTheDeviceID()
+        {
+            ReaderStandIn reader = ReaderStandIn.Current;
+            string rom = reader.RomVersion;
+            reader.RomVersion = "1300MLT02";
+            string shown = null;
+            try
+            {
+                using (FormHost host = new FormHost())
+                {
+                    host.Answer("TR3DlgSB01Params", dialog =>
+                    {
+                        shown = dialog.Controls.Find("BtDevClass", true)[0].Text + " " + dialog.Controls.Find("BtFirmVersion", true)[0].Text;
+                        dialog.Controls.Find("BtDevID", true)[0].Text = "7";
+                        ((Button)dialog.AcceptButton).PerformClick();
+                    });
+                    host.Click("menuRWCtrl_SetSB01Params");
+                    Assert.True(host.WaitFor(() => shown != null), host.Log);
+                    Assert.Equal(reader.BtDevClass + " " + reader.BtFirmVersion, shown);
+                    Assert.True(host.WaitFor(() => reader.BtDevID == 7), host.Log);
+                }
+            }
+            finally
+            {
+                reader.RomVersion = rom;
+                reader.BtDevID = 0;
             }
         }
 
