@@ -109,7 +109,7 @@ namespace TR3NET2008Lib
             base.OnLoad(e);
             foreach (FieldInfo field in GetType().GetFields(BindingFlags.Public | BindingFlags.Instance))
             {
-                if (field.Name.StartsWith("ctrlDATA"))
+                if (field.Name.StartsWith("ctrlDATA") && Shows(field.Name))
                 {
                     FieldInfo holder = field;
                     object shown = field.GetValue(this);
@@ -130,6 +130,12 @@ namespace TR3NET2008Lib
                 return;
             }
             DialogResult = DialogResult.OK;
+        }
+
+        /// <summary>Whether the dialog shows that ctrlDATA field: a dialog of several kinds shows only its kind's.</summary>
+        protected virtual bool Shows(string field)
+        {
+            return true;
         }
 
         /// <summary>The dialog's own check of the entered values: a message, or null when they may be taken.</summary>

@@ -755,7 +755,13 @@ namespace TR3NET2008Lib
         }
         public ST_PresentSectorPasswordInfo ctrlDATA_Present;
         public ST_WriteSectorPasswordInfo ctrlDATA_Write;
-        public STDlgWritePassword(STDlgWritePassword.dlgtype p0) : base(p0) { }
+        private readonly dlgtype m_Type;
+        public STDlgWritePassword(STDlgWritePassword.dlgtype p0) : base(p0) { m_Type = p0; }
+
+        protected override bool Shows(string field)
+        {
+            return field == (m_Type == dlgtype.Custum_M24LR04EPresentSectorPassword ? "ctrlDATA_Present" : "ctrlDATA_Write");
+        }
     }
 
     public class STTagDataInfo

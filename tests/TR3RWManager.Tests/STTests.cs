@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
-using System.Windows.Forms;
 using TR3NET2008Lib;
 using Xunit;
 
@@ -39,15 +38,10 @@ namespace TR3RWManager.Tests
             return host.Log.Substring(mark);
         }
 
-        /// <summary>Answers the password dialog: its first set of entries is Present's, the second Write's.</summary>
-        private static void Password(FormHost host, int set, string number, params string[] bytes)
+        /// <summary>Answers the password dialog (Present or Write) with the password number and its four bytes.</summary>
+        private static void Password(FormHost host, string number, params string[] bytes)
         {
-            host.Answer("STDlgWritePassword", dialog =>
-            {
-                dialog.Controls.Find("PassNum", true)[set].Text = number;
-                for (int i = 0; i < 4; i++) dialog.Controls.Find("PSW0" + (i + 1), true)[set].Text = bytes[i];
-                ((Button)dialog.AcceptButton).PerformClick();
-            });
+            host.Answer("STDlgWritePassword", new Dictionary<string, string> { { "PassNum", number }, { "PSW01", bytes[0] }, { "PSW02", bytes[1] }, { "PSW03", bytes[2] }, { "PSW04", bytes[3] } });
         }
 
         [Fact]
@@ -82,16 +76,16 @@ namespace TR3RWManager.Tests
         {
             InProgram(host =>
             {
-                Password(host, 0, "1", "0", "0", "0", "0");
+                Password(host, "1", "0", "0", "0", "0");
                 host.Click("menuRFTagCmd_TagCustum_M24LR04E_PresentSectorPassword");
-                Password(host, 1, "1", "17", "34", "51", "68");
+                Password(host, "1", "17", "34", "51", "68");
                 host.Click("menuRFTagCmd_TagCustum_M24LR04E_WriteSectorPassword");
                 // sector 2 (blocks 64-95): password 1, write protected
                 host.Answer("STDlgLockSector", new Dictionary<string, string> { { "SectorNumber", "2" }, { "SectSecuritySt", "9" } });
                 host.Click("menuRFTagCmd_TagCustum_M24LR64E_LockSector");
 
                 int mark = host.Log.Length;
-                Password(host, 0, "1", "153", "153", "153", "153");
+                Password(host, "1", "153", "153", "153", "153");
                 host.Click("menuRFTagCmd_TagCustum_LRIS64K_PresentSectorPassword");
                 Assert.Contains("エラー情報 : 0F", Since(host, mark));
                 mark = host.Log.Length;
@@ -99,7 +93,7 @@ namespace TR3RWManager.Tests
                 host.Click("menuRFTagCmd_TagCustum_M24LR64E_WriteSingleBlock");
                 Assert.Contains("エラー情報 : 12", Since(host, mark));
 
-                Password(host, 0, "1", "17", "34", "51", "68");
+                Password(host, "1", "17", "34", "51", "68");
                 host.Click("menuRFTagCmd_TagCustum_M24LR04E_PresentSectorPassword");
                 host.Answer("TR3DlgWriteInput2", new Dictionary<string, string> { { "StartBlockInt", "64" }, { "Data", "WXYZ" } });
                 host.Click("menuRFTagCmd_TagCustum_M24LR64E_WriteSingleBlock");
