@@ -217,10 +217,10 @@ namespace TR3NET2008Lib
             return new Answer { Result = TR3_CommandResult.zzz_cmd_err, ErrorClass = errorClass, ErrorData = new byte[] { code, 0x00 } };
         }
 
-        /// <summary>The tag answered with an error, or no tag answered (code NoTag).</summary>
+        /// <summary>The tag answered with an error, or no tag answered (code NoTag): the reader answers with its error frame.</summary>
         public static Answer TagFailed(byte code)
         {
-            return new Answer { Result = TR3_CommandResult.zzz_cmd_timeout, ErrorClass = TagError, ErrorData = new byte[] { code, 0x00 } };
+            return new Answer { Result = TR3_CommandResult.zzz_cmd_err, ErrorClass = TagError, ErrorData = new byte[] { code, 0x00 } };
         }
     }
 }
