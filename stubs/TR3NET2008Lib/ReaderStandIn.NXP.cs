@@ -39,7 +39,7 @@ namespace TR3NET2008Lib
             PassDestroy = (byte)NXP_PassID.DESTROY, PassEAS = (byte)NXP_PassID.EASAFI;
         private static readonly Random s_NXPRandom = new Random();
 
-        /// <summary>The chips that know each command (from the chip submenus that send it).</summary>
+        /// <summary>The chips that know each command (from the chip submenus that send it; the SLIX answers what the tag data view sends it).</summary>
         private static readonly Dictionary<string, string> s_NXPChips = new Dictionary<string, string>
         {
             { "NXP_Inventory_read", " SLI SLIX SLIX2 " },
@@ -54,7 +54,8 @@ namespace TR3NET2008Lib
             { "NXP_Get_multiple_block_protection_status", " SLIS SLIXS " },
             { "NXP_Destroy", " SLIS SLIL " },
             { "NXP_Destroy2", " SLIXS SLIXL SLIX2 " },
-            { "NXP_Get_nxp_system_info", " SLIX2 " },
+            { "NXP_Get_nxp_system_info", " SLIX SLIX2 " },
+            { "NXP_Stayquiet_persistent", " SLIX2 " },
         };
 
         /// <summary>Commands that stand for another in the table: same chips.</summary>
@@ -69,7 +70,7 @@ namespace TR3NET2008Lib
                 case "NXP_Lock_page_protection_condition": return "NXP_64bit_password_protection";
                 case "NXP_Enable_privacy": return "NXP_Destroy";
                 case "NXP_Enable_privacy2": return "NXP_Destroy2";
-                case "NXP_Read_signature": case "NXP_Stayquiet_persistent": return "NXP_Get_nxp_system_info";
+                case "NXP_Read_signature": return "NXP_Get_nxp_system_info";
             }
             return command;
         }

@@ -1,7 +1,7 @@
 // Reader stand-in: the ICODE SLIX-S, SLIX-L and SLIX2 tags and the commands only they know
-// (protection pointer, destroy and privacy with the XOR password, NXP system information,
-// signature, stay quiet persistent, the SLIX2 counter). The commands they share with the other
-// ICODE chips are in ReaderStandIn.NXP.cs.
+// (protection pointer, destroy and privacy with the XOR password, NXP system information and
+// signature, which the SLIX knows too, stay quiet persistent, the SLIX2 counter). The commands
+// they share with the other ICODE chips are in ReaderStandIn.NXP.cs.
 using System;
 
 namespace TR3NET2008Lib
@@ -41,7 +41,10 @@ namespace TR3NET2008Lib
                 byte locks = (byte)((tag.AFILocked ? 1 : 0) | (tag.EASLocked ? 2 : 0) | (tag.DSFIDLocked ? 4 : 0) | (tag.PPLocked ? 8 : 0));
                 // then what the chip has: page protection, counter, EAS ID, EAS and AFI protection,
                 // extended inventory read; signature, persistent quiet, privacy, destroy
-                return Ok(TR3_SendCommand.I_NXP_ReadSysInfo, new byte[] { tag.PPPointer, tag.PPCondition, locks, 0x3F, 0x35, 0x00, 0x00 }, tag.UID);
+                byte features = (byte)((Knows(tag, "NXP_Protect_page2") ? 0x01 : 0) | (tag.Chip == "SLIX2" ? 0x02 : 0) | (Knows(tag, "NXP_Write_EAS_ID") ? 0x04 : 0)
+                    | (Knows(tag, "NXP_Password_protect_EAS") ? 0x18 : 0) | (Knows(tag, "NXP_Inventory_read_ext") ? 0x20 : 0));
+                byte more = (byte)(0x01 | (Knows(tag, "NXP_Stayquiet_persistent") ? 0x04 : 0) | (Knows(tag, "NXP_Destroy2") ? 0x30 : 0));
+                return Ok(TR3_SendCommand.I_NXP_ReadSysInfo, new byte[] { tag.PPPointer, tag.PPCondition, locks, features, more, 0x00, 0x00 }, tag.UID);
             });
             Add("NXP_Read_signature", a =>
             {

@@ -86,7 +86,8 @@ namespace TR3NET2008Lib
 
         private ReaderStandIn()
         {
-            Tags.Add(NewISO15693(new byte[] { 0x01, 0x23, 0x45, 0x67, 0x10, 0x01, 0x04, 0xE0 }, 28, 4));
+            // an ICODE SLIX, as its UID says (ReaderStandIn.NXP.cs)
+            Tags.Add(NewICODE("SLIX", new byte[] { 0x01, 0x23, 0x45, 0x67, 0x10, 0x01, 0x04, 0xE0 }, 28));
             Add("GetROMVersion", a => Text(TR3_SendCommand.RFC_READER_ROM_VERSION, RomVersion));
             Add("GetRWModelName", a => Text(TR3_SendCommand.RFC_READER_MODEL, ModelName));
             Add("GetRFTagMode", a => Ok(TR3_SendCommand.CMT_TagMode, new byte[] { TagMode }));
