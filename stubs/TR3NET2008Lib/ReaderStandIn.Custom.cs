@@ -115,8 +115,7 @@ namespace TR3NET2008Lib
                 Tag tag = FindISO15693((byte[])a[1], false);
                 if (tag == null) return TagFailed(NoTag);
                 if (tag.AFILocked) return TagFailed(LockedError);
-                byte passid = (byte)NXP_PassID.EASAFI;
-                if (tag.TkyAFIProtected && TkyReaderPassword(passid) != tag.TkyPassword(passid)) return TagFailed(CustomPasswordError);
+                if (TkyAFIRefused(tag)) return TagFailed(CustomPasswordError);
                 tag.AFI = (byte)a[0];
                 return Ok(TR3_SendCommand.RFC15693_WRITE_AFI, null, tag.UID);
             });
@@ -186,6 +185,13 @@ namespace TR3NET2008Lib
         {
             uint pass;
             return TkyReaderPasswords.TryGetValue(passid, out pass) ? pass : 0;
+        }
+
+        /// <summary>A protected AFI is written or locked (TKY_WriteAFI, WriteAFI, LockAFI) only while the reader holds the tag's EAS/AFI password.</summary>
+        private bool TkyAFIRefused(Tag tag)
+        {
+            byte passid = (byte)NXP_PassID.EASAFI;
+            return tag.TkyAFIProtected && TkyReaderPassword(passid) != tag.TkyPassword(passid);
         }
 
         /// <summary>A 4-byte password, first byte most significant.</summary>

@@ -152,10 +152,12 @@ namespace TR3NET2008Lib
                     return new byte[] { 0x00 };
                 case 0x27:
                     if (tag.AFILocked) return new byte[] { 0x01, LockedError };
+                    if (TkyAFIRefused(tag)) return new byte[] { 0x01, CustomPasswordError };
                     tag.AFI = p[0];
                     return new byte[] { 0x00 };
                 case 0x28:
                     if (tag.AFILocked) return new byte[] { 0x01, LockedError };
+                    if (TkyAFIRefused(tag)) return new byte[] { 0x01, CustomPasswordError };
                     tag.AFILocked = true;
                     return new byte[] { 0x00 };
                 case 0x29:
