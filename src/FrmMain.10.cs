@@ -1254,7 +1254,10 @@ namespace TR3RWManager {
 			//種別ごとの処理
 			if (param.TagChipType != RFTagChipType.MyDNfcLite &&
 				 param.TagChipType != RFTagChipType.MyD1kByte_1 &&
-				 param.TagChipType != RFTagChipType.MyD2kByte) {
+				 param.TagChipType != RFTagChipType.MyD2kByte &&
+				 param.TagChipType != RFTagChipType.MifarePlus2KByte2LvSL1 &&
+				 param.TagChipType != RFTagChipType.MifarePlus4KByte2LvSL1 &&
+				 param.TagChipType != RFTagChipType.MifareMini320Byte) {
 
 				//種別ごとの処理
 				for (i = 0; i < 3; i++) {
@@ -1767,10 +1770,10 @@ namespace TR3RWManager {
 
 				//種別ごとの処理
 				if (param.TagChipType == RFTagChipType.UltralightEV1_H2P_USER_H2I) {
-					// The index 0xE0 * 4 = 896 points into this type's UserData layout: first
-					// sector 0 (1024 bytes), then the second sector. The offset therefore lies in
-					// the first sector's pages.
-					intSector = 0xE0;
+					// The index 0x1E0 * 4 = 1920 points into this type's UserData layout: first
+					// sector 0 (1024 bytes), then the second sector. The offset therefore lies at
+					// page 0xE0 of the second sector's pages.
+					intSector = 0x1E0;
 					intBlock = 0;
 
 					for (intBit = 0; intBit < 8; intBit++) {
@@ -1780,7 +1783,7 @@ namespace TR3RWManager {
 						}
 					}
 
-					intSector = 0xE0;
+					intSector = 0x1E0;
 					intBlock = 1;
 
 					for (intBit = 0; intBit < 6; intBit++) {
@@ -1795,7 +1798,7 @@ namespace TR3RWManager {
 						lockData3.Add(bytResult);
 					}
 
-					intSector = 0xE0;
+					intSector = 0x1E0;
 					intBlock = 2;
 
 					for (intBit = 0; intBit < 7; intBit++) {

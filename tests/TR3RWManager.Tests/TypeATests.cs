@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.Text.RegularExpressions;
+using TR3NET2008Lib;
 using Xunit;
 
 namespace TR3RWManager.Tests
@@ -58,6 +59,23 @@ namespace TR3RWManager.Tests
                 Assert.True(host.WaitFor(() => host.Log.Contains("Block 2C :")), host.Log);
                 Assert.Contains("UID      : 04 5A 31 8E 22 6C 80", host.Log);
                 Assert.Contains("Block 03 : E1 10 12 00", host.Log);
+
+                // a Mifare Mini, whose memory is not dumped, still shows its UID and type
+                ReaderStandIn.Tag type2 = ReaderStandIn.Current.Tags.Find(t => t.Kind == "TypeA");
+                ReaderStandIn.Tag card = ReaderStandIn.Current.Tags.Find(t => t.Kind == "MifareClassic");
+                try
+                {
+                    type2.AState = ReaderStandIn.TypeAState.Halt;
+                    card.SAK = 0x09;
+                    host.Click("menuTypeAFelica_TagDataTypeA");
+                    Assert.True(host.WaitFor(() => host.Log.Contains("RFタグ種別 : MifareMini320Byte")), host.Log);
+                    Assert.Contains("UID      : 3B 7C 12 A9", host.Log);
+                }
+                finally
+                {
+                    type2.AState = ReaderStandIn.TypeAState.Idle;
+                    card.SAK = 0x08;
+                }
             }
         }
 
