@@ -432,6 +432,8 @@ namespace TR3RWManager
             if( TargetTag == NDEF_TargetTag.MifareUltralight )
             {
                 //Mifare Ultralightは書き込みサイズとの関係から不要データなので１バイトも入れない
+                // The URI record then ends the nested message, so its ME bit is set.
+                listNDEF[1][0] = 0x51;
             }
             else
             {

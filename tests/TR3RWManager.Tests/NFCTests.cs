@@ -94,6 +94,22 @@ namespace TR3RWManager.Tests
         {
             using (FormHost host = new FormHost())
             {
+                // for Mifare Ultralight the action record is left out, so the URI record (page 7, byte 3) ends the message
+                ReaderStandIn.Tag type2 = ReaderStandIn.Current.Tags.Find(t => t.Kind == "TypeA");
+                try
+                {
+                    host.Answer("NDEFDlgSPWrite", Entries("cmb_TargetTag", "Mifare Ultralight", "txt_URL", "example.com/u", "txt_TextData", "P"));
+                    host.Click("menuTypeAFelica_NFCType2Tag_SetSmartPoster");
+                    host.Answer("TR3DlgReadInput", Entries("StartBlock", "7"));
+                    host.Click("menuTypeAFelica_ReadNFCT2");
+                    Assert.True(host.WaitFor(() => host.Log.Contains("DATA : 6A 61 50 51 01")), host.Log);
+                }
+                finally
+                {
+                    // the capability container is one-time programmable: put back the tag's own
+                    type2.Blocks[3] = new byte[] { 0xE1, 0x10, 0x12, 0x00 };
+                }
+
                 host.Answer("NDEFDlgSPWrite", Entries("cmb_TargetTag", "NTAG203", "txt_URL", "example.com/t2", "txt_TextData", "Type2 poster"));
                 host.Click("menuTypeAFelica_NFCType2Tag_SetSmartPoster");
                 host.Click("menuTypeAFelica_NFCType2Tag_GetSmartPoster");
