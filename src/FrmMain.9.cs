@@ -2642,10 +2642,10 @@ namespace TR3RWManager
 					for (i = 0; i < 14; i++)
 					{
 						// Only iterations 0, 2 and 13 issue a read, so DynamicConfig always holds
-						// three bytes. Each of these reads passes pointer 0.
+						// three bytes. Each of these reads passes the loop index as the pointer.
 						if (i == 0 || i == 2 || i == 13)
 						{
-							isSuccessed = ST_ReadDynamicCfg(DirectOption, 0, param5.UID);
+							isSuccessed = ST_ReadDynamicCfg(DirectOption, (byte)i, param5.UID);
 
 							if (isSuccessed == true)
 							{

@@ -34,7 +34,8 @@ namespace TR3NET2008Lib
             Tags.Add(m24lr);
             Tag st25dv = NewISO15693(new byte[] { 0x04, 0x00, 0x00, 0x00, 0x00, 0x24, 0x02, 0xE0 }, 128, 4);
             st25dv.STRegisters = new byte[0x10];
-            st25dv.STDynamicRegisters = new byte[8];
+            st25dv.STDynamicRegisters = new byte[0x10];
+            st25dv.ICReference = 0x24;
             Tags.Add(st25dv);
 
             Add("ST_ReadCfg", a => OnM24LR(a, 1, t => Ok(TR3_SendCommand.I_ST_GetEHCfgInfo, new byte[] { t.STConfig })));

@@ -154,5 +154,32 @@ namespace TR3RWManager.Tests
                 Assert.Contains("DATA : A5", Since(host, mark));
             });
         }
+
+        [Fact]
+        public void ST25DVTagDataShowsEachDynamicRegisterItReads()
+        {
+            ReaderStandIn.Tag st25dv = ReaderStandIn.Current.Tags.Find(t => t.STDynamicRegisters != null);
+            InProgram(host =>
+            {
+                STTagDataInfo2 shown = null;
+                try
+                {
+                    foreach (ReaderStandIn.Tag other in ReaderStandIn.Current.Tags) if (other != st25dv) other.State = ReaderStandIn.TagState.Quiet;
+                    Array.Clear(st25dv.STRegisters, 0, st25dv.STRegisters.Length);
+                    st25dv.STDynamicRegisters[0] = 0x01;
+                    st25dv.STDynamicRegisters[2] = 0x02;
+                    st25dv.STDynamicRegisters[13] = 0x0D;
+                    host.Answer("TR3DlgTagData", dialog => { shown = ((TR3DlgTagData)dialog).ctrlDATA as STTagDataInfo2; dialog.Close(); });
+                    host.Click("menuRFTagCmd_TagData");
+                    Assert.True(host.WaitFor(() => shown != null, 20000), host.Log);
+                    Assert.Equal(new byte[] { 0x01, 0x02, 0x0D }, shown.DynamicConfig);
+                }
+                finally
+                {
+                    foreach (ReaderStandIn.Tag other in ReaderStandIn.Current.Tags) other.State = ReaderStandIn.TagState.Ready;
+                    Array.Clear(st25dv.STDynamicRegisters, 0, st25dv.STDynamicRegisters.Length);
+                }
+            });
+        }
     }
 }
