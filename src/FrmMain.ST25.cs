@@ -437,6 +437,7 @@ namespace TR3RWManager
                     m_xmlTR3RWManager.Application.OptionFlag.ElseOption = (m_xmlTR3RWManager.ReadInput.LockInfo) ? (RFID_ElseOption.Lock) : (RFID_ElseOption.Unlock);
                     ISO15693DirectOption optSTT = new ISO15693DirectOption();
                     optSTT = ISO15693OptionToDirectOption(m_xmlTR3RWManager.Application.OptionFlag);
+                    if (m_LCMseries || (m_RWSerise == TR3_RWSerise.ICMN_S)) optSTT.Sub_carrier = Sub_carrier_flag.Single_sub_carrier;
                     byte[] startBlock = BitConverter.GetBytes((Int16)m_xmlTR3RWManager.ReadInput.StartBlockInt);
                     ST_FastReadSingleBlock(optSTT, startBlock, functionGroup.UIDStringToByteArray(m_xmlTR3RWManager.Application.UID, true));
                 }
@@ -482,6 +483,7 @@ namespace TR3RWManager
 
                     ISO15693DirectOption optSTT = new ISO15693DirectOption();
                     optSTT = ISO15693OptionToDirectOption(m_xmlTR3RWManager.Application.OptionFlag);
+                    if (m_LCMseries || (m_RWSerise == TR3_RWSerise.ICMN_S)) optSTT.Sub_carrier = Sub_carrier_flag.Single_sub_carrier;
                     byte[] startBlock = BitConverter.GetBytes((Int16)m_xmlTR3RWManager.ReadInput.StartBlockInt);
                     ST_FastReadMultipleBlocks(optSTT, startBlock, m_xmlTR3RWManager.ReadInput.BlockLength, functionGroup.UIDStringToByteArray(m_xmlTR3RWManager.Application.UID, true));
                 }
