@@ -547,7 +547,7 @@ namespace TR3RWManager
             // アスセンブリ取得
             Assembly asm = Assembly.GetExecutingAssembly();
             // アセンブリのディレクトリを取得
-            return Path.GetDirectoryName(asm.GetName().CodeBase);
+            return Path.GetDirectoryName(new Uri(asm.GetName().CodeBase).LocalPath);
         }
     }
 }
