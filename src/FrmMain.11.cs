@@ -60,8 +60,7 @@ namespace TR3RWManager
                     {
                         System.Windows.Forms.MessageBox.Show(strArrange, "Information", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Information, System.Windows.Forms.MessageBoxDefaultButton.Button1);
                     }
-                    ISO15693DirectOption op = new ISO15693DirectOption();
-                    op = ISO15693OptionToDirectOption(m_xmlTR3RWManager.Application.OptionFlag);
+                    ISO15693DirectOption op = ISO15693OptionToDirectOption(m_xmlTR3RWManager.Application.OptionFlag);
                     // The AFI flag is forced on after conversion because this menu item always
                     // sends the AFI byte entered in the dialog.
                     op.AFI = AFI_flag.ON;
@@ -105,8 +104,7 @@ namespace TR3RWManager
                     // dialog or a forced reset changes it.
                     m_xmlTR3RWManager.Application.OptionFlag.ElseOption = m_xmlTR3RWManager.ReadInput.LockInfo ? RFID_ElseOption._1_st_UIDpos : RFID_ElseOption._0;
                     
-                    ISO15693DirectOption op = new ISO15693DirectOption();
-                    op = ISO15693OptionToDirectOption(m_xmlTR3RWManager.Application.OptionFlag);
+                    ISO15693DirectOption op = ISO15693OptionToDirectOption(m_xmlTR3RWManager.Application.OptionFlag);
                     
                     // Fast read commands take a single-byte block address, so the cast keeps only
                     // the low 8 bits of StartBlockInt; the standard commands below send two bytes
@@ -146,14 +144,12 @@ namespace TR3RWManager
                         // ReadInputInfo is copied out, changed and stored back; if it is a struct,
                         // setting BlockLength on the property directly would be a compile error,
                         // and the copy keeps the clamp working either way.
-                        ReadInputInfo tempReadInput = new ReadInputInfo();
-                        tempReadInput = m_xmlTR3RWManager.ReadInput;
+                        ReadInputInfo tempReadInput = m_xmlTR3RWManager.ReadInput;
                         tempReadInput.BlockLength = 31;
                         m_xmlTR3RWManager.ReadInput = tempReadInput;
                     }
 
-                    ISO15693DirectOption op = new ISO15693DirectOption();
-                    op = ISO15693OptionToDirectOption(m_xmlTR3RWManager.Application.OptionFlag);
+                    ISO15693DirectOption op = ISO15693OptionToDirectOption(m_xmlTR3RWManager.Application.OptionFlag);
                     
                     byte[] Adr = new byte[] { (byte)m_xmlTR3RWManager.ReadInput.StartBlockInt };
 
@@ -190,8 +186,7 @@ namespace TR3RWManager
 
             }
 
-            ISO15693DirectOption op = new ISO15693DirectOption();
-            op = ISO15693OptionToDirectOption(m_xmlTR3RWManager.Application.OptionFlag);
+            ISO15693DirectOption op = ISO15693OptionToDirectOption(m_xmlTR3RWManager.Application.OptionFlag);
 
             // No LCM sub-carrier override is applied here, unlike the standard commands.
             ST_FastInitiate(op);
@@ -224,8 +219,7 @@ namespace TR3RWManager
                 System.Windows.Forms.MessageBox.Show(strArrange, "Information", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Information, System.Windows.Forms.MessageBoxDefaultButton.Button1);
             }
 
-            ISO15693DirectOption op = new ISO15693DirectOption();
-            op = ISO15693OptionToDirectOption(m_xmlTR3RWManager.Application.OptionFlag);
+            ISO15693DirectOption op = ISO15693OptionToDirectOption(m_xmlTR3RWManager.Application.OptionFlag);
             // The AFI flag is off here, so the 0x00 AFI value passed below has no effect on which
             // tags answer.
             op.AFI = AFI_flag.OFF;
@@ -267,8 +261,7 @@ namespace TR3RWManager
                         System.Windows.Forms.MessageBox.Show(strArrange, "Information", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Information, System.Windows.Forms.MessageBoxDefaultButton.Button1);
                     }
 
-                    ISO15693DirectOption op = new ISO15693DirectOption();
-                    op = ISO15693OptionToDirectOption(m_xmlTR3RWManager.Application.OptionFlag);
+                    ISO15693DirectOption op = ISO15693OptionToDirectOption(m_xmlTR3RWManager.Application.OptionFlag);
                     // Same as the non-fast AFI inventory: the flag is forced on and the dialog's
                     // byte is sent as the AFI.
                     op.AFI = AFI_flag.ON;
@@ -301,8 +294,7 @@ namespace TR3RWManager
                     m_xmlTR3RWManager.Application.OptionFlag.ElseOption = m_xmlTR3RWManager.ReadInput.LockInfo ? RFID_ElseOption._1_st_UIDpos : RFID_ElseOption._0;
 
                     
-                    ISO15693DirectOption op = new ISO15693DirectOption();
-                    op = ISO15693OptionToDirectOption(m_xmlTR3RWManager.Application.OptionFlag);
+                    ISO15693DirectOption op = ISO15693OptionToDirectOption(m_xmlTR3RWManager.Application.OptionFlag);
 
                     if (m_LCMseries || m_RWSerise == TR3_RWSerise._TR3LCM)
                     {
@@ -345,8 +337,7 @@ namespace TR3RWManager
                         // tag type clears it, so the choice made in this dialog decides the flag.
                         m_xmlTR3RWManager.Application.OptionFlag.ElseOption = m_xmlTR3RWManager.WriteInput.WriteTagType == RFID_WriteTagType._1_sec ? RFID_ElseOption._1_st_UIDpos : RFID_ElseOption._0;
                         
-                        ISO15693DirectOption op = new ISO15693DirectOption();
-                        op = ISO15693OptionToDirectOption(m_xmlTR3RWManager.Application.OptionFlag);
+                        ISO15693DirectOption op = ISO15693OptionToDirectOption(m_xmlTR3RWManager.Application.OptionFlag);
 
                         if (m_LCMseries || m_RWSerise == TR3_RWSerise._TR3LCM)
                         {
@@ -375,8 +366,7 @@ namespace TR3RWManager
                         // decides the option flag.
                         m_xmlTR3RWManager.Application.OptionFlag.ElseOption = m_xmlTR3RWManager.WriteInputBinary.WriteTagType == RFID_WriteTagType._1_sec ? RFID_ElseOption._1_st_UIDpos : RFID_ElseOption._0;
                         
-                        ISO15693DirectOption op = new ISO15693DirectOption();
-                        op = ISO15693OptionToDirectOption(m_xmlTR3RWManager.Application.OptionFlag);
+                        ISO15693DirectOption op = ISO15693OptionToDirectOption(m_xmlTR3RWManager.Application.OptionFlag);
 
                         if (m_LCMseries || m_RWSerise == TR3_RWSerise._TR3LCM)
                         {
@@ -420,15 +410,13 @@ namespace TR3RWManager
                     if (dlgtype.ctrlDATA.BlockLength > 31)
                     {
                         System.Windows.Forms.MessageBox.Show("読み取りブロック数が対応可能範囲を超えています。\r\nM24LR16E-Rに対して設定可能な読み取りブロック数は\r\n最大31までです。\r\n\n[読み取りブロック数＝31]に置き換えて実行します。\r\n", "Warning", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1);
-                        ReadInputInfo tempReadInput = new ReadInputInfo();
-                        tempReadInput = m_xmlTR3RWManager.ReadInput;
+                        ReadInputInfo tempReadInput = m_xmlTR3RWManager.ReadInput;
                         tempReadInput.BlockLength = 31;
                         m_xmlTR3RWManager.ReadInput = tempReadInput;
                     }
 
                     
-                    ISO15693DirectOption op = new ISO15693DirectOption();
-                    op = ISO15693OptionToDirectOption(m_xmlTR3RWManager.Application.OptionFlag);
+                    ISO15693DirectOption op = ISO15693OptionToDirectOption(m_xmlTR3RWManager.Application.OptionFlag);
 
                     if (m_LCMseries || m_RWSerise == TR3_RWSerise._TR3LCM)
                     {
@@ -465,8 +453,7 @@ namespace TR3RWManager
 
             }
                                                 
-            ISO15693DirectOption op = new ISO15693DirectOption();
-            op = ISO15693OptionToDirectOption(m_xmlTR3RWManager.Application.OptionFlag);
+            ISO15693DirectOption op = ISO15693OptionToDirectOption(m_xmlTR3RWManager.Application.OptionFlag);
 
             if (m_LCMseries || m_RWSerise == TR3_RWSerise._TR3LCM)
             {
@@ -511,15 +498,13 @@ namespace TR3RWManager
                     if (dlgtype.ctrlDATA.BlockLength > 250)
                     {
                         System.Windows.Forms.MessageBox.Show("読み取りブロック数が対応可能範囲を超えています。\r\nM24LR16E-Rに対して設定可能な読み取りブロック数は\r\n最大250までです。\r\n\n[読み取りブロック数＝250]に置き換えて実行します。\r\n", "Warning", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1);
-                        ReadInputInfo tempReadInput = new ReadInputInfo();
-                        tempReadInput = m_xmlTR3RWManager.ReadInput;
+                        ReadInputInfo tempReadInput = m_xmlTR3RWManager.ReadInput;
                         tempReadInput.BlockLength = 250;
                         m_xmlTR3RWManager.ReadInput = tempReadInput;
                     }
                     
                     
-                    ISO15693DirectOption op = new ISO15693DirectOption();
-                    op = ISO15693OptionToDirectOption(m_xmlTR3RWManager.Application.OptionFlag);
+                    ISO15693DirectOption op = ISO15693OptionToDirectOption(m_xmlTR3RWManager.Application.OptionFlag);
 
                     if (m_LCMseries || m_RWSerise == TR3_RWSerise._TR3LCM)
                     {
@@ -595,8 +580,7 @@ namespace TR3RWManager
                 {
                     m_xmlTR3RWManager.ST_LockSector = dlgtype.ctrlDATA;
                     
-                    ISO15693DirectOption op = new ISO15693DirectOption();
-                    op = ISO15693OptionToDirectOption(m_xmlTR3RWManager.Application.OptionFlag);
+                    ISO15693DirectOption op = ISO15693OptionToDirectOption(m_xmlTR3RWManager.Application.OptionFlag);
 
                     if (m_LCMseries || m_RWSerise == TR3_RWSerise._TR3LCM)
                     {

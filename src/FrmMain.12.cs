@@ -57,8 +57,7 @@ namespace TR3RWManager
 
                     // The dialog is seeded with the last ReadInput and only written back on OK, so
                     // Cancel leaves the stored start block and length as they were.
-                    ISO15693DirectOption txOption = new ISO15693DirectOption();
-                    txOption = ISO15693OptionToDirectOption(m_xmlTR3RWManager.Application.OptionFlag);
+                    ISO15693DirectOption txOption = ISO15693OptionToDirectOption(m_xmlTR3RWManager.Application.OptionFlag);
 
                     // Order matters: the converted option flags set the sub-carrier first, then a
                     // single sub-carrier tag mode overrides it, and LCM series overrides again.
@@ -112,8 +111,7 @@ namespace TR3RWManager
                         m_xmlTR3RWManager.Application.OptionFlag.ElseOption = RFID_ElseOption.Default;
                     }
 
-                    ISO15693DirectOption txOption = new ISO15693DirectOption();
-                    txOption = ISO15693OptionToDirectOption(m_xmlTR3RWManager.Application.OptionFlag);
+                    ISO15693DirectOption txOption = ISO15693OptionToDirectOption(m_xmlTR3RWManager.Application.OptionFlag);
 
                     // Block size is passed in bytes: Four_Byte gives 4, and every other BlockSize
                     // value gives 8.
@@ -146,8 +144,7 @@ namespace TR3RWManager
                 GetRFTagMode();
             }
 
-            ISO15693DirectOption txOption = new ISO15693DirectOption();
-            txOption = ISO15693OptionToDirectOption(m_xmlTR3RWManager.Application.OptionFlag);
+            ISO15693DirectOption txOption = ISO15693OptionToDirectOption(m_xmlTR3RWManager.Application.OptionFlag);
 
             // The single sub-carrier tag mode and then the LCM-series rule override whatever the
             // option flags produced, in that order.

@@ -40,8 +40,7 @@ namespace TR3RWManager
 			}
 			
 			// 【DIRECT-OPTION】SDK提供の構造体に変換 ▼▼▼▼▼▼▼▼▼▼▼▼▼▼▼▼
-			ISO15693DirectOption Option = new ISO15693DirectOption();
-			Option = ISO15693OptionToDirectOption(m_xmlTR3RWManager.Application.OptionFlag);
+			ISO15693DirectOption Option = ISO15693OptionToDirectOption(m_xmlTR3RWManager.Application.OptionFlag);
 			
 			// LCM-series readers and LCM02E readers use a single subcarrier, whatever the settings
 			// say. Every command in this file applies this rule.
@@ -185,8 +184,7 @@ namespace TR3RWManager
 			}
 
 			// 【DIRECT-OPTION】SDK提供の構造体に変換 ▼▼▼▼▼▼▼▼▼▼▼▼▼▼▼▼
-			ISO15693DirectOption Option = new ISO15693DirectOption();
-			Option = ISO15693OptionToDirectOption(m_xmlTR3RWManager.Application.OptionFlag);
+			ISO15693DirectOption Option = ISO15693OptionToDirectOption(m_xmlTR3RWManager.Application.OptionFlag);
 
 			if(m_LCMseries || (m_RWSerise == TR3_RWSerise.Cmd_Type_LCM02E))
 			{
@@ -252,8 +250,7 @@ namespace TR3RWManager
 			}
 			
 			// 【DIRECT-OPTION】SDK提供の構造体に変換 ▼▼▼▼▼▼▼▼▼▼▼▼▼▼▼▼
-			ISO15693DirectOption Option = new ISO15693DirectOption();
-			Option = ISO15693OptionToDirectOption(m_xmlTR3RWManager.Application.OptionFlag);
+			ISO15693DirectOption Option = ISO15693OptionToDirectOption(m_xmlTR3RWManager.Application.OptionFlag);
 
 			if(m_LCMseries || (m_RWSerise == TR3_RWSerise.Cmd_Type_LCM02E))
 			{
@@ -370,8 +367,7 @@ namespace TR3RWManager
 					// ▼ ご提供コマンド実行
 
 					// 【DIRECT-OPTION】SDK提供の構造体に変換 ▼▼▼▼▼▼▼▼▼▼▼▼▼▼▼▼
-					ISO15693DirectOption Option = new ISO15693DirectOption();
-					Option = ISO15693OptionToDirectOption(m_xmlTR3RWManager.Application.OptionFlag);
+					ISO15693DirectOption Option = ISO15693OptionToDirectOption(m_xmlTR3RWManager.Application.OptionFlag);
 
 					if(m_LCMseries || (m_RWSerise == TR3_RWSerise.Cmd_Type_LCM02E))
 					{
@@ -425,8 +421,7 @@ namespace TR3RWManager
 					// ▼ ご提供コマンド実行
 
 					// 【DIRECT-OPTION】SDK提供の構造体に変換 ▼▼▼▼▼▼▼▼▼▼▼▼▼▼▼▼
-					ISO15693DirectOption Option = new ISO15693DirectOption();
-					Option = ISO15693OptionToDirectOption(m_xmlTR3RWManager.Application.OptionFlag);
+					ISO15693DirectOption Option = ISO15693OptionToDirectOption(m_xmlTR3RWManager.Application.OptionFlag);
 
 					if(m_LCMseries || (m_RWSerise == TR3_RWSerise.Cmd_Type_LCM02E))
 					{
@@ -476,8 +471,7 @@ namespace TR3RWManager
 					// ▼ ご提供コマンド実行
 
 					// 【DIRECT-OPTION】SDK提供の構造体に変換 ▼▼▼▼▼▼▼▼▼▼▼▼▼▼▼▼
-					ISO15693DirectOption Option = new ISO15693DirectOption();
-					Option = ISO15693OptionToDirectOption(m_xmlTR3RWManager.Application.OptionFlag);
+					ISO15693DirectOption Option = ISO15693OptionToDirectOption(m_xmlTR3RWManager.Application.OptionFlag);
 
 					if(m_LCMseries || (m_RWSerise == TR3_RWSerise.Cmd_Type_LCM02E))
 					{
@@ -549,8 +543,7 @@ namespace TR3RWManager
 			}
 			
 			// 【DIRECT-OPTION】SDK提供の構造体に変換 ▼▼▼▼▼▼▼▼▼▼▼▼▼▼▼▼
-			ISO15693DirectOption Option = new ISO15693DirectOption();
-			Option = ISO15693OptionToDirectOption(m_xmlTR3RWManager.Application.OptionFlag);
+			ISO15693DirectOption Option = ISO15693OptionToDirectOption(m_xmlTR3RWManager.Application.OptionFlag);
 
 			if(m_LCMseries || (m_RWSerise == TR3_RWSerise.Cmd_Type_LCM02E))
 			{
@@ -601,8 +594,7 @@ namespace TR3RWManager
 			}
 			
 			// 【DIRECT-OPTION】SDK提供の構造体に変換 ▼▼▼▼▼▼▼▼▼▼▼▼▼▼▼▼
-			ISO15693DirectOption Option = new ISO15693DirectOption();
-			Option = ISO15693OptionToDirectOption(m_xmlTR3RWManager.Application.OptionFlag);
+			ISO15693DirectOption Option = ISO15693OptionToDirectOption(m_xmlTR3RWManager.Application.OptionFlag);
 			// AFI is forced off only in the sent option, which matches the AFI value 0 passed to
 			// the command. The AFI setting itself is left unchanged.
 			Option.AFI = AFI_flag.OFF;	// AFIなしを強制指定

@@ -91,8 +91,7 @@ namespace TR3RWManager
 											MessageBoxDefaultButton.Button1);
 
 							// ServでMax49に設定
-							ReadInputInfo SetsInfo = new ReadInputInfo();
-							SetsInfo = m_xmlTR3RWManager.ReadInput;
+							ReadInputInfo SetsInfo = m_xmlTR3RWManager.ReadInput;
 							SetsInfo.BlockLength = 49;
 							m_xmlTR3RWManager.ReadInput = SetsInfo;
 						}
@@ -166,8 +165,7 @@ namespace TR3RWManager
 							        + "MB89R119に対して設定可能な書き込みブロック数は" + "\r\n"
 							        + "最大1までです。(タグの仕様)" + "\r\n"
 							        + "[書き込みブロック数＝1]に置き換えて実行します。" + "\r\n";
-							WriteMultiBlockInfo SetsInfo = new WriteMultiBlockInfo();
-							SetsInfo = m_xmlTR3RWManager.WriteMultiBlock;
+							WriteMultiBlockInfo SetsInfo = m_xmlTR3RWManager.WriteMultiBlock;
 							SetsInfo.BlockLength = 1;
 							m_xmlTR3RWManager.WriteMultiBlock = SetsInfo;
 						}
@@ -235,8 +233,7 @@ namespace TR3RWManager
 							        + "[書き込みブロック数＝1]に置き換えて実行します。" + "\r\n";
 							// The binary settings are typed as WriteMultiBlockInfo here, the same
 							// type used in text mode.
-							WriteMultiBlockInfo Sets = new WriteMultiBlockInfo();
-							Sets = m_xmlTR3RWManager.WriteMultiBlockBinary;
+							WriteMultiBlockInfo Sets = m_xmlTR3RWManager.WriteMultiBlockBinary;
 							Sets.BlockLength = 1;
 							m_xmlTR3RWManager.WriteMultiBlockBinary = Sets;
 						}

@@ -107,8 +107,7 @@ namespace TR3RWManager
                         m_xmlTR3RWManager.ReadInput = tmpADC;
                     }
 
-                    ISO15693DirectOption optSTT = new ISO15693DirectOption();
-                    optSTT = ISO15693OptionToDirectOption(m_xmlTR3RWManager.Application.OptionFlag);
+                    ISO15693DirectOption optSTT = ISO15693OptionToDirectOption(m_xmlTR3RWManager.Application.OptionFlag);
                     if (m_LCMseries || (m_RWSerise == TR3_RWSerise.ICMN_S)) optSTT.Sub_carrier = Sub_carrier_flag.Single_sub_carrier;
                     byte[] startBlock = BitConverter.GetBytes((Int16)m_xmlTR3RWManager.ReadInput.StartBlockInt);
                     ST_FastReadMultipleBlocks(optSTT, startBlock, m_xmlTR3RWManager.ReadInput.BlockLength, functionGroup.UIDStringToByteArray(m_xmlTR3RWManager.Application.UID, true));
@@ -150,8 +149,7 @@ namespace TR3RWManager
                     if (dlg.ShowDialog(this) != DialogResult.OK) return;
                     m_xmlTR3RWManager.ReadInput = dlg.ctrlDATA;
                     m_xmlTR3RWManager.Application.OptionFlag.ElseOption = (m_xmlTR3RWManager.ReadInput.LockInfo) ? (RFID_ElseOption.Lock) : (RFID_ElseOption.Unlock);
-                    ISO15693DirectOption optSTT = new ISO15693DirectOption();
-                    optSTT = ISO15693OptionToDirectOption(m_xmlTR3RWManager.Application.OptionFlag);
+                    ISO15693DirectOption optSTT = ISO15693OptionToDirectOption(m_xmlTR3RWManager.Application.OptionFlag);
                     if (m_LCMseries || (m_RWSerise == TR3_RWSerise.ICMN_S)) optSTT.Sub_carrier = Sub_carrier_flag.Single_sub_carrier;
                     byte[] startBlock = BitConverter.GetBytes((Int16)m_xmlTR3RWManager.ReadInput.StartBlockInt);
                     ST_ReadSingleBlock(optSTT, startBlock, functionGroup.UIDStringToByteArray(m_xmlTR3RWManager.Application.UID, true));
@@ -185,8 +183,7 @@ namespace TR3RWManager
                         // type sends Unlock. Like the read handlers, this is stored in the shared
                         // option flags.
                         m_xmlTR3RWManager.Application.OptionFlag.ElseOption = (m_xmlTR3RWManager.WriteInput.WriteTagType == RFID_WriteTagType.TagIt) ? (RFID_ElseOption.Lock) : (RFID_ElseOption.Unlock);
-                        ISO15693DirectOption optSTT = new ISO15693DirectOption();
-                        optSTT = ISO15693OptionToDirectOption(m_xmlTR3RWManager.Application.OptionFlag);
+                        ISO15693DirectOption optSTT = ISO15693OptionToDirectOption(m_xmlTR3RWManager.Application.OptionFlag);
                         if (m_LCMseries || (m_RWSerise == TR3_RWSerise.ICMN_S)) optSTT.Sub_carrier = Sub_carrier_flag.Single_sub_carrier;
                         byte[] startBlock = BitConverter.GetBytes((Int16)m_xmlTR3RWManager.WriteInput.StartBlockInt);
                         // In text mode the input string is converted with Shift_JIS, so one
@@ -204,8 +201,7 @@ namespace TR3RWManager
                         if (dlg.ShowDialog(this) != DialogResult.OK) return;
                         m_xmlTR3RWManager.WriteInputBinary = dlg.ctrlDATA;
                         m_xmlTR3RWManager.Application.OptionFlag.ElseOption = (m_xmlTR3RWManager.WriteInputBinary.WriteTagType == RFID_WriteTagType.TagIt) ? (RFID_ElseOption.Lock) : (RFID_ElseOption.Unlock);
-                        ISO15693DirectOption optSTT = new ISO15693DirectOption();
-                        optSTT = ISO15693OptionToDirectOption(m_xmlTR3RWManager.Application.OptionFlag);
+                        ISO15693DirectOption optSTT = ISO15693OptionToDirectOption(m_xmlTR3RWManager.Application.OptionFlag);
                         if (m_LCMseries || (m_RWSerise == TR3_RWSerise.ICMN_S)) optSTT.Sub_carrier = Sub_carrier_flag.Single_sub_carrier;
                         byte[] startBlock = BitConverter.GetBytes((Int16)m_xmlTR3RWManager.WriteInputBinary.StartBlockInt);
                         // In binary mode the hex text is trimmed before conversion, so leading or
@@ -260,8 +256,7 @@ namespace TR3RWManager
                         m_xmlTR3RWManager.ReadInput = tmpADC;
                     }
 
-                    ISO15693DirectOption optSTT = new ISO15693DirectOption();
-                    optSTT = ISO15693OptionToDirectOption(m_xmlTR3RWManager.Application.OptionFlag);
+                    ISO15693DirectOption optSTT = ISO15693OptionToDirectOption(m_xmlTR3RWManager.Application.OptionFlag);
                     if (m_LCMseries || (m_RWSerise == TR3_RWSerise.ICMN_S)) optSTT.Sub_carrier = Sub_carrier_flag.Single_sub_carrier;
                     byte[] startBlock = BitConverter.GetBytes((Int16)m_xmlTR3RWManager.ReadInput.StartBlockInt);
                     ST_ReadMultipleBlocks(optSTT, startBlock, m_xmlTR3RWManager.ReadInput.BlockLength, functionGroup.UIDStringToByteArray(m_xmlTR3RWManager.Application.UID, true));
@@ -338,8 +333,7 @@ namespace TR3RWManager
                         m_xmlTR3RWManager.ReadInput = tmpADC;
                     }
 
-                    ISO15693DirectOption optSTT = new ISO15693DirectOption();
-                    optSTT = ISO15693OptionToDirectOption(m_xmlTR3RWManager.Application.OptionFlag);
+                    ISO15693DirectOption optSTT = ISO15693OptionToDirectOption(m_xmlTR3RWManager.Application.OptionFlag);
                     if (m_LCMseries || (m_RWSerise == TR3_RWSerise.ICMN_S)) optSTT.Sub_carrier = Sub_carrier_flag.Single_sub_carrier;
                     byte[] startBlock = BitConverter.GetBytes((Int16)m_xmlTR3RWManager.ReadInput.StartBlockInt);
                     // The chip type is set before the command is issued, so it holds the ST25
@@ -395,8 +389,7 @@ namespace TR3RWManager
                     dlg.ctrlDATA = m_xmlTR3RWManager.ST_LockSector;
                     if (dlg.ShowDialog(this) != DialogResult.OK) return;
                     m_xmlTR3RWManager.ST_LockSector = dlg.ctrlDATA;
-                    ISO15693DirectOption optSTT = new ISO15693DirectOption();
-                    optSTT = ISO15693OptionToDirectOption(m_xmlTR3RWManager.Application.OptionFlag);
+                    ISO15693DirectOption optSTT = ISO15693OptionToDirectOption(m_xmlTR3RWManager.Application.OptionFlag);
                     if (m_LCMseries || (m_RWSerise == TR3_RWSerise.ICMN_S)) optSTT.Sub_carrier = Sub_carrier_flag.Single_sub_carrier;
                     // The sector number is packed the same way as a block number: two bytes, low
                     // byte first on little-endian hardware. Values above 32767 wrap when cast to
@@ -435,8 +428,7 @@ namespace TR3RWManager
                     if (dlg.ShowDialog(this) != DialogResult.OK) return;
                     m_xmlTR3RWManager.ReadInput = dlg.ctrlDATA;
                     m_xmlTR3RWManager.Application.OptionFlag.ElseOption = (m_xmlTR3RWManager.ReadInput.LockInfo) ? (RFID_ElseOption.Lock) : (RFID_ElseOption.Unlock);
-                    ISO15693DirectOption optSTT = new ISO15693DirectOption();
-                    optSTT = ISO15693OptionToDirectOption(m_xmlTR3RWManager.Application.OptionFlag);
+                    ISO15693DirectOption optSTT = ISO15693OptionToDirectOption(m_xmlTR3RWManager.Application.OptionFlag);
                     if (m_LCMseries || (m_RWSerise == TR3_RWSerise.ICMN_S)) optSTT.Sub_carrier = Sub_carrier_flag.Single_sub_carrier;
                     byte[] startBlock = BitConverter.GetBytes((Int16)m_xmlTR3RWManager.ReadInput.StartBlockInt);
                     ST_FastReadSingleBlock(optSTT, startBlock, functionGroup.UIDStringToByteArray(m_xmlTR3RWManager.Application.UID, true));
@@ -475,14 +467,12 @@ namespace TR3RWManager
                               , MessageBoxButtons.OK
                               , MessageBoxIcon.Exclamation
                               , MessageBoxDefaultButton.Button1);
-                        ReadInputInfo tmpADC = new ReadInputInfo();
-                        tmpADC = m_xmlTR3RWManager.ReadInput;
+                        ReadInputInfo tmpADC = m_xmlTR3RWManager.ReadInput;
                         tmpADC.BlockLength = 31;
                         m_xmlTR3RWManager.ReadInput = tmpADC;
                     }
 
-                    ISO15693DirectOption optSTT = new ISO15693DirectOption();
-                    optSTT = ISO15693OptionToDirectOption(m_xmlTR3RWManager.Application.OptionFlag);
+                    ISO15693DirectOption optSTT = ISO15693OptionToDirectOption(m_xmlTR3RWManager.Application.OptionFlag);
                     if (m_LCMseries || (m_RWSerise == TR3_RWSerise.ICMN_S)) optSTT.Sub_carrier = Sub_carrier_flag.Single_sub_carrier;
                     byte[] startBlock = BitConverter.GetBytes((Int16)m_xmlTR3RWManager.ReadInput.StartBlockInt);
                     ST_FastReadMultipleBlocks(optSTT, startBlock, m_xmlTR3RWManager.ReadInput.BlockLength, functionGroup.UIDStringToByteArray(m_xmlTR3RWManager.Application.UID, true));
@@ -535,8 +525,7 @@ namespace TR3RWManager
                     dlg.ctrlDATA = m_xmlTR3RWManager.ST_LockSector;
                     if (dlg.ShowDialog(this) != DialogResult.OK) return;
                     m_xmlTR3RWManager.ST_LockSector = dlg.ctrlDATA;
-                    ISO15693DirectOption optSTT = new ISO15693DirectOption();
-                    optSTT = ISO15693OptionToDirectOption(m_xmlTR3RWManager.Application.OptionFlag);
+                    ISO15693DirectOption optSTT = ISO15693OptionToDirectOption(m_xmlTR3RWManager.Application.OptionFlag);
                     if (m_LCMseries || (m_RWSerise == TR3_RWSerise.ICMN_S)) optSTT.Sub_carrier = Sub_carrier_flag.Single_sub_carrier;
                     // The sector number becomes two bytes, low byte first on little-endian
                     // hardware. The cast drops everything above 16 bits.

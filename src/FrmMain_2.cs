@@ -131,8 +131,7 @@ namespace TR3RWManager
                     m_xmlTR3RWManager.Application.OptionFlag.ElseOption = RFID_ElseOption.NoNextLock;
                 }
 
-                ISO15693DirectOption option = new ISO15693DirectOption();
-                option = ISO15693OptionToDirectOption(m_xmlTR3RWManager.Application.OptionFlag);
+                ISO15693DirectOption option = ISO15693OptionToDirectOption(m_xmlTR3RWManager.Application.OptionFlag);
 
                 // LCM-series readers and TR3KK readers always use a single subcarrier here,
                 // whatever the option flags say.
@@ -304,8 +303,7 @@ namespace TR3RWManager
                     // flags. It stays that way for later commands until another dialog changes it.
                     m_xmlTR3RWManager.Application.OptionFlag.ElseOption = m_xmlTR3RWManager.ReadInput.LockInfo ? RFID_ElseOption.NextLock : RFID_ElseOption.NoNextLock;
 
-                    ISO15693DirectOption option = new ISO15693DirectOption();
-                    option = ISO15693OptionToDirectOption(m_xmlTR3RWManager.Application.OptionFlag);
+                    ISO15693DirectOption option = ISO15693OptionToDirectOption(m_xmlTR3RWManager.Application.OptionFlag);
 
                     // The block size setting is passed as a byte count, 4 for size4 and 8 for any
                     // other setting.
@@ -342,8 +340,7 @@ namespace TR3RWManager
                     m_xmlTR3RWManager.ReadInput = frm.ctrlDATA;
                     m_xmlTR3RWManager.Application.OptionFlag.ElseOption = m_xmlTR3RWManager.ReadInput.LockInfo ? RFID_ElseOption.NextLock : RFID_ElseOption.NoNextLock;
 
-                    ISO15693DirectOption option = new ISO15693DirectOption();
-                    option = ISO15693OptionToDirectOption(m_xmlTR3RWManager.Application.OptionFlag);
+                    ISO15693DirectOption option = ISO15693OptionToDirectOption(m_xmlTR3RWManager.Application.OptionFlag);
                     // A single subcarrier in the tag mode overrides whatever the option flags
                     // chose. A dual setting leaves the option flags' choice in place.
                     if (m_xmlTR3RWManager.RFTagMode.Subcarrier == RFID_Subcarrier.Single)
@@ -396,8 +393,7 @@ namespace TR3RWManager
                         // the stored option flags.
                         m_xmlTR3RWManager.Application.OptionFlag.ElseOption = m_xmlTR3RWManager.WriteInput.WriteTagType == RFID_WriteTagType.Current ? RFID_ElseOption.NextLock : RFID_ElseOption.NoNextLock;
 
-                        ISO15693DirectOption option = new ISO15693DirectOption();
-                        option = ISO15693OptionToDirectOption(m_xmlTR3RWManager.Application.OptionFlag);
+                        ISO15693DirectOption option = ISO15693OptionToDirectOption(m_xmlTR3RWManager.Application.OptionFlag);
                         if (m_xmlTR3RWManager.RFTagMode.Subcarrier == RFID_Subcarrier.Single)
                         {
                             option.Sub_carrier = Sub_carrier_flag.Single;
@@ -430,8 +426,7 @@ namespace TR3RWManager
 
                         m_xmlTR3RWManager.Application.OptionFlag.ElseOption = m_xmlTR3RWManager.WriteInputBinary.WriteTagType == RFID_WriteTagType.Current ? RFID_ElseOption.NextLock : RFID_ElseOption.NoNextLock;
 
-                        ISO15693DirectOption option = new ISO15693DirectOption();
-                        option = ISO15693OptionToDirectOption(m_xmlTR3RWManager.Application.OptionFlag);
+                        ISO15693DirectOption option = ISO15693OptionToDirectOption(m_xmlTR3RWManager.Application.OptionFlag);
                         if (m_xmlTR3RWManager.RFTagMode.Subcarrier == RFID_Subcarrier.Single)
                         {
                             option.Sub_carrier = Sub_carrier_flag.Single;
@@ -479,8 +474,7 @@ namespace TR3RWManager
 
                     m_xmlTR3RWManager.Application.OptionFlag.ElseOption = m_xmlTR3RWManager.LockInput.WriteTagType == RFID_WriteTagType.Current ? RFID_ElseOption.NextLock : RFID_ElseOption.NoNextLock;
 
-                    ISO15693DirectOption option = new ISO15693DirectOption();
-                    option = ISO15693OptionToDirectOption(m_xmlTR3RWManager.Application.OptionFlag);
+                    ISO15693DirectOption option = ISO15693OptionToDirectOption(m_xmlTR3RWManager.Application.OptionFlag);
                     if (m_xmlTR3RWManager.RFTagMode.Subcarrier == RFID_Subcarrier.Single)
                     {
                         option.Sub_carrier = Sub_carrier_flag.Single;
@@ -521,8 +515,7 @@ namespace TR3RWManager
                     m_xmlTR3RWManager.ReadInput = frm.ctrlDATA;
                     m_xmlTR3RWManager.Application.OptionFlag.ElseOption = m_xmlTR3RWManager.ReadInput.LockInfo ? RFID_ElseOption.NextLock : RFID_ElseOption.NoNextLock;
 
-                    ISO15693DirectOption option = new ISO15693DirectOption();
-                    option = ISO15693OptionToDirectOption(m_xmlTR3RWManager.Application.OptionFlag);
+                    ISO15693DirectOption option = ISO15693OptionToDirectOption(m_xmlTR3RWManager.Application.OptionFlag);
                     if (m_xmlTR3RWManager.RFTagMode.Subcarrier == RFID_Subcarrier.Single)
                     {
                         option.Sub_carrier = Sub_carrier_flag.Single;
@@ -570,8 +563,7 @@ namespace TR3RWManager
 
                         m_xmlTR3RWManager.Application.OptionFlag.ElseOption = m_xmlTR3RWManager.WriteMultiBlock.WriteTagType == RFID_WriteTagType.Current ? RFID_ElseOption.NextLock : RFID_ElseOption.NoNextLock;
 
-                        ISO15693DirectOption option = new ISO15693DirectOption();
-                        option = ISO15693OptionToDirectOption(m_xmlTR3RWManager.Application.OptionFlag);
+                        ISO15693DirectOption option = ISO15693OptionToDirectOption(m_xmlTR3RWManager.Application.OptionFlag);
                         if (m_xmlTR3RWManager.RFTagMode.Subcarrier == RFID_Subcarrier.Single)
                         {
                             option.Sub_carrier = Sub_carrier_flag.Single;
@@ -607,8 +599,7 @@ namespace TR3RWManager
 
                         m_xmlTR3RWManager.Application.OptionFlag.ElseOption = m_xmlTR3RWManager.WriteMultiBlockBinary.WriteTagType == RFID_WriteTagType.Current ? RFID_ElseOption.NextLock : RFID_ElseOption.NoNextLock;
 
-                        ISO15693DirectOption option = new ISO15693DirectOption();
-                        option = ISO15693OptionToDirectOption(m_xmlTR3RWManager.Application.OptionFlag);
+                        ISO15693DirectOption option = ISO15693OptionToDirectOption(m_xmlTR3RWManager.Application.OptionFlag);
                         if (m_xmlTR3RWManager.RFTagMode.Subcarrier == RFID_Subcarrier.Single)
                         {
                             option.Sub_carrier = Sub_carrier_flag.Single;
