@@ -265,7 +265,7 @@ namespace TR3RWManager
         }
 
         /// <summary>
-        /// コマンド結果のログ出力と応答待ち(FrmMain.4.csの各コマンドと同じ扱い)。応答が待ちを解かない
+        /// コマンド結果のログ出力と応答待ち(FrmMain.ReaderDeviceCommands.csの各コマンドと同じ扱い)。応答が待ちを解かない
         /// コマンドはwaitReplyをfalseにして送信の結果だけを返す。
         /// </summary>
         private bool CommandEnd(TR3_CommandResult res, bool waitReply = true)

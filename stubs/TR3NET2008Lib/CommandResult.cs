@@ -13,7 +13,7 @@ namespace TR3NET2008Lib
         // the command threw while it was sent or answered
         zzz_cmd_exception = 3, SYSTEMERR = 3, CMD_ERROR = 3, TIMEOUT = 3, ERR_Exception = 3, Exception = 3,
         // the reader answered with its error frame: it refused the command, or the tag refused it
-        // (FrmMain.9.cs reads a tag's refusal as NotResponse)
+        // (FrmMain.TagDataISO15693.cs reads a tag's refusal as NotResponse)
         zzz_cmd_err = 4, FATALERR = 4, CMD_RXERROR = 4, ANTISEL = 4, Abnormal = 4, NotResponse = 4,
         // the connection to the reader broke off
         zzz_cmd_breakoff = 5, CONNECTERR = 5, CMD_TXERROR = 5, USER_CANCEL = 5,

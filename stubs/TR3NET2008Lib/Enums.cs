@@ -70,7 +70,7 @@ namespace TR3NET2008Lib
 
     public enum ISO15693DirectType
     {
-        // 0x80: STATIC (settings "0"); FrmMain.3.cs tests (int) == 128
+        // 0x80: STATIC (settings "0"); FrmMain.TR3EventHandler.cs tests (int) == 128
         ISO15693_L = 0x80,
         ISO15693DirectType_SendCommand = 0x80,
         Manual = 0x80,
