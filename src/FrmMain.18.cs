@@ -1,9 +1,0 @@
-using System.Windows.Forms;
-
-
-namespace TR3RWManager
-{
-	public partial class FrmMain : Form
-	{
-	}
-}
