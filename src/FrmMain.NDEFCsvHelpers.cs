@@ -103,10 +103,17 @@ namespace TR3RWManager
                 if (encoded != null)
                 {
                     // The length counts UTF-8 bytes, not characters. "abc" gives 3+3=6, and two
-                    // kana give 3+6=9. The text record is always 7 bytes longer than its text. The
-                    // cast keeps only the low 8 bits, so the payload must stay at or below 255 to
-                    // fit the one-byte SR length.
-                    ndefTemp.Add((byte)(3 + encoded.Length));
+                    // kana give 3+6=9. Above 255 the SR bit is cleared (0x91 becomes 0x81) and the
+                    // payload length takes four big-endian bytes, as in the Type V builder.
+                    ndefLength = 3 + encoded.Length;
+                    if (ndefLength > 255)
+                    {
+                        ndefTemp[0] = 0x81;
+                        ndefTemp.Add((byte)((ndefLength >> 24) & 0xff));
+                        ndefTemp.Add((byte)((ndefLength >> 16) & 0xff));
+                        ndefTemp.Add((byte)((ndefLength >> 8) & 0xff));
+                    }
+                    ndefTemp.Add((byte)(ndefLength & 0xff));
                 }
                 else
                 {
@@ -224,10 +231,17 @@ namespace TR3RWManager
             ndefLength = 0;
             // At this point the sum covers only text, URI and action, because the Sp header is not
             // in the list yet. For "abc" and a 10-character URL: 10+15+7=32, so 0x20 is written.
-            // Sums above 255 wrap in the byte cast.
+            // Sums above 255 take the long form (0xC1 and four length bytes).
             for (posLoop1 = 0; posLoop1 < listNDEF.Count; posLoop1++)
             {
                 ndefLength += listNDEF[posLoop1].Length;
+            }
+            if (ndefLength > 255)
+            {
+                ndefTemp[0] = 0xC1;
+                ndefTemp.Add((byte)((ndefLength >> 24) & 0xff));
+                ndefTemp.Add((byte)((ndefLength >> 16) & 0xff));
+                ndefTemp.Add((byte)((ndefLength >> 8) & 0xff));
             }
             ndefTemp.Add((byte)(ndefLength));
             // [Type]:常に「Sp」
@@ -329,7 +343,15 @@ namespace TR3RWManager
                 encoded = System.Text.Encoding.UTF8.GetBytes(TextData);
                 if (encoded != null)
                 {
-                    ndefTemp.Add((byte)(3 + encoded.Length));
+                    ndefLength = 3 + encoded.Length;
+                    if (ndefLength > 255)
+                    {
+                        ndefTemp[0] = 0x81;
+                        ndefTemp.Add((byte)((ndefLength >> 24) & 0xff));
+                        ndefTemp.Add((byte)((ndefLength >> 16) & 0xff));
+                        ndefTemp.Add((byte)((ndefLength >> 8) & 0xff));
+                    }
+                    ndefTemp.Add((byte)(ndefLength & 0xff));
                 }
                 else
                 {
@@ -453,6 +475,13 @@ namespace TR3RWManager
             {
                 ndefLength += listNDEF[posLoop1].Length;
             }
+            if (ndefLength > 255)
+            {
+                ndefTemp[0] = 0xC1;
+                ndefTemp.Add((byte)((ndefLength >> 24) & 0xff));
+                ndefTemp.Add((byte)((ndefLength >> 16) & 0xff));
+                ndefTemp.Add((byte)((ndefLength >> 8) & 0xff));
+            }
             ndefTemp.Add((byte)(ndefLength));
             // [Type]:常に「Sp」
             ndefTemp.Add((byte)'S');
@@ -526,10 +555,15 @@ namespace TR3RWManager
             ndefLength = 0;
             // The sum includes the Sp header, so it counts every byte from the Sp header to the
             // end of the last record. Ultralight with "abc" and a 10-character URL gives
-            // 10+15+5=30. The mask keeps the low 8 bits, so totals above 255 wrap.
+            // 10+15+5=30. From 255 on the length takes three bytes, 0xFF and 16 bits big-endian.
             for (posLoop1 = 0; posLoop1 < listNDEF.Count; posLoop1++)
             {
                 ndefLength += listNDEF[posLoop1].Length;
+            }
+            if (ndefLength >= 255)
+            {
+                ndefTemp.Add(0xff);
+                ndefTemp.Add((byte)((ndefLength >> 8) & 0xff));
             }
             ndefTemp.Add((byte)((ndefLength) & 0xff));
             buff1.Clear();
