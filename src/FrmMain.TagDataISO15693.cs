@@ -2178,7 +2178,7 @@ namespace TR3RWManager
 
 				#region ST25TV64K
 				case TR3NET2008Lib.RFTagChipType.ST25TV64K:
-					byte Start;
+					byte[] Start;
 
 					DirectOption.Option = TR3NET2008Lib.Option_flag.Same;
 					DirectOption.ProtocolExtension = TR3NET2008Lib.ProtocolExtension_flag.Same;
@@ -2199,14 +2199,15 @@ namespace TR3RWManager
 					if (m_LCMseries == true)
 					{
 						// Blocks are read 16 at a time, so any blocks beyond the last full
-						// multiple of 16 in BlockCount are not read. Start is cast to byte, so
-						// block numbers above 255 wrap.
+						// multiple of 16 in BlockCount are not read. Start is a 2-byte block
+						// address, sent with the protocol extension flag as for the other ST25TV.
 						for (i = 0; i < param4.BlockCount / 16; i++)
 						{
-							ReadOption.ReadOption = TR3NET2008Lib.RFID_ReadOption.Fast;
-							Start = (byte)(i * 16);
+							DirectOption.Option = TR3NET2008Lib.Option_flag.Used;
+							DirectOption.ProtocolExtension = TR3NET2008Lib.ProtocolExtension_flag.Used;
+							Start = BitConverter.GetBytes((short)(i * 16));
 							EnqueueLog(LogType.cmmt, "/* Read Multiple Block */");
-							ResultCode = m_TR3Ctrl.ReadMultiBlock(Start, (byte)15, ReadOption, param4.UID);
+							ResultCode = m_TR3Ctrl.ST_ReadMultipleBlocks(DirectOption, Start, (byte)15, param4.UID);
 							Application.DoEvents();
 
 							// A read-protected range answers with this specific error, which is
@@ -2215,9 +2216,9 @@ namespace TR3RWManager
 							// other failure ends the whole read.
 							if (ResultCode == TR3NET2008Lib.TR3_CommandResult.NotResponse && m_TR3Ctrl.BeforeRespCmdBainary[4] == 0x05 && m_TR3Ctrl.BeforeRespCmdBainary[5] == 0x15)		//ブロック番号指定が不正
 							{
-								ReadOption.ReadOption = TR3NET2008Lib.RFID_ReadOption.Same;
+								DirectOption.Option = TR3NET2008Lib.Option_flag.Same;
 
-								isSuccessed = GetMBlockSecSt(Start, 15, ReadOption, param4.UID);
+								isSuccessed = ST_GetMultipleBlockSecurityStatus(DirectOption, Start, 15, param4.UID);
 
 								if (isSuccessed == true)
 								{
@@ -2282,21 +2283,22 @@ namespace TR3RWManager
 					else
 					{
 						// Blocks are read 32 at a time, and any remainder of BlockCount below 32
-						// is skipped. For example, 2048 blocks need 64 commands, but Start is a
-						// byte, so only starts below 256 are distinct.
+						// is skipped. For example, 2048 blocks need 64 commands, from starts
+						// 0 to 2016.
 						for (i = 0; i < param4.BlockCount / 32; i++)
 						{
-							ReadOption.ReadOption = TR3NET2008Lib.RFID_ReadOption.Fast;
-							Start = (byte)(i * 32);
+							DirectOption.Option = TR3NET2008Lib.Option_flag.Used;
+							DirectOption.ProtocolExtension = TR3NET2008Lib.ProtocolExtension_flag.Used;
+							Start = BitConverter.GetBytes((short)(i * 32));
 							EnqueueLog(LogType.cmmt, "/* Read Multiple Block */");
-							ResultCode = m_TR3Ctrl.ReadMultiBlock(Start, (byte)31, ReadOption, param4.UID);
+							ResultCode = m_TR3Ctrl.ST_ReadMultipleBlocks(DirectOption, Start, (byte)31, param4.UID);
 							Application.DoEvents();
 
 							if (ResultCode == TR3NET2008Lib.TR3_CommandResult.NotResponse && m_TR3Ctrl.BeforeRespCmdBainary[4] == 0x05 && m_TR3Ctrl.BeforeRespCmdBainary[5] == 0x15)		//ブロック番号指定が不正
 							{
-								ReadOption.ReadOption = TR3NET2008Lib.RFID_ReadOption.Same;
+								DirectOption.Option = TR3NET2008Lib.Option_flag.Same;
 
-								isSuccessed = GetMBlockSecSt(Start, 31, ReadOption, param4.UID);
+								isSuccessed = ST_GetMultipleBlockSecurityStatus(DirectOption, Start, 31, param4.UID);
 
 								if (isSuccessed == true)
 								{

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using TR3NET2008Lib;
 using Xunit;
 
@@ -152,6 +153,36 @@ namespace TR3RWManager.Tests
                 host.Answer("TR3DlgSetByte", new Dictionary<string, string>(), false);
                 host.Click("menuRFTagCmd_TagCustum_ST25DV04K_WriteCfg");
                 Assert.Contains("DATA : A5", Since(host, mark));
+            });
+        }
+
+        [Fact]
+        public void ST25TV64KTagDataShowsTheBlocksAbove255()
+        {
+            ReaderStandIn.Tag m24lr = ReaderStandIn.Current.Tags.Find(t => t.SectorStatus != null);
+            byte[][] kept = m24lr.Blocks;
+            InProgram(host =>
+            {
+                STTagDataInfo shown = null;
+                try
+                {
+                    foreach (ReaderStandIn.Tag other in ReaderStandIn.Current.Tags) if (other != m24lr) other.State = ReaderStandIn.TagState.Quiet;
+                    // 288 blocks (nine reads of 32) keep the shown dump short
+                    m24lr.ICReference = 0x5A;
+                    m24lr.Blocks = kept.Take(288).ToArray();
+                    m24lr.Blocks[270] = new byte[] { 0x31, 0x32, 0x33, 0x34 };
+                    host.Answer("TR3DlgTagData", dialog => { shown = ((TR3DlgTagData)dialog).ctrlDATA as STTagDataInfo; dialog.Close(); });
+                    host.Click("menuRFTagCmd_TagData");
+                    Assert.True(host.WaitFor(() => shown != null, 20000), host.Log);
+                    Assert.Equal(288 * 4, shown.UserData.Length);
+                    Assert.Equal(new byte[] { 0x31, 0x32, 0x33, 0x34 }, shown.UserData.Skip(270 * 4).Take(4));
+                }
+                finally
+                {
+                    foreach (ReaderStandIn.Tag other in ReaderStandIn.Current.Tags) other.State = ReaderStandIn.TagState.Ready;
+                    m24lr.ICReference = 0;
+                    m24lr.Blocks = kept;
+                }
             });
         }
 
